@@ -1,0 +1,404 @@
+using Microsoft.Office.Tools.Excel;
+using Office = Microsoft.Office.Core;
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace BRARODOR
+{
+    public partial class Hoja12
+    {
+        private void Hoja12_Startup(object sender, System.EventArgs e)
+        {
+            ////A1:AC12
+
+            //Rangos
+            global::Microsoft.Office.Interop.Excel.Worksheet hoja12 = Globals.ThisWorkbook.Application.Sheets["T4"];
+
+            this.Unprotect("SHEET_PASSWORD");
+            hoja12.Range["B2:AC12"].NumberFormat = "#,###.00";
+            this.get_Range("B:AC").ColumnWidth = 14;
+            this.get_Range("A1:AC1").HorizontalAlignment = Microsoft.Office.Core.XlHAlign.xlHAlignCenter;
+            this.Range["A1:AC1"].Interior.Color = Microsoft.Office.Interop.Excel.XlRgbColor.rgbGray;
+            this.Range["A1:AC1"].Font.Color = Microsoft.Office.Interop.Excel.XlRgbColor.rgbWhite;
+
+            //Título Perioricidad.
+            this.Range["A1"].Value = "2021";
+            this.Range["B1"].Value = "LIMITE INF";
+            this.Range["C1"].Value = "LIMITE SUP";
+            this.Range["D1"].Value = "CUOTA FIJA";
+            this.Range["E1"].Value = "% EXCEDENTE";
+            this.Range["F1"].Value = "LIMITE INF1";
+            this.Range["G1"].Value = "CUOTA FIJA1";
+            this.Range["H1"].Value = "LIMITE INF2";
+            this.Range["I1"].Value = "CUOTA FIJA2";
+            this.Range["J1"].Value = "LIMITE INF3";
+            this.Range["K1"].Value = "CUOTA FIJA3";
+            this.Range["L1"].Value = "LIMITE INF4";
+            this.Range["M1"].Value = "CUOTA FIJA4";
+            this.Range["N1"].Value = "LIMITE INF5";
+            this.Range["O1"].Value = "CUOTA FIJA5";
+            this.Range["P1"].Value = "LIMITE INF6";
+            this.Range["Q1"].Value = "CUOTA FIJA6";
+            this.Range["R1"].Value = "LIMITE INF7";
+            this.Range["S1"].Value = "CUOTA FIJA7";
+            this.Range["T1"].Value = "LIMITE INF8";
+            this.Range["U1"].Value = "CUOTA FIJA8";
+            this.Range["V1"].Value = "LIMITE INF9";
+            this.Range["W1"].Value = "CUOTA FIJA9";
+            this.Range["X1"].Value = "LIMITE INF10";
+            this.Range["Y1"].Value = "CUOTA FIJA10";
+            this.Range["Z1"].Value = "LIMITE INF11";
+            this.Range["AA1"].Value = "CUOTA FIJA11";
+            this.Range["AB1"].Value = "LIMITE INF12";
+            this.Range["AC1"].Value = "CUOTA FIJA12";
+
+            this.Range["A2"].Value = 1;
+            this.Range["A3"].Value = 2;
+            this.Range["A4"].Value = 3;
+            this.Range["A5"].Value = 4;
+            this.Range["A6"].Value = 5;
+            this.Range["A7"].Value = 6;
+            this.Range["A8"].Value = 7;
+            this.Range["A9"].Value = 8;
+            this.Range["A10"].Value = 9;
+            this.Range["A11"].Value = 10;
+            this.Range["A12"].Value = 11;
+
+            this.Range["B2"].Value = 0.01;
+            this.Range["B3"].Value = 7735.01;
+            this.Range["B4"].Value = 65651.08;
+            this.Range["B5"].Value = 115375.91;
+            this.Range["B6"].Value = 134119.42;
+            this.Range["B7"].Value = 160577.66;
+            this.Range["B8"].Value = 323862.01;
+            this.Range["B9"].Value = 510451.01;
+            this.Range["B10"].Value = 974535.04;
+            this.Range["B11"].Value = 1299380.05;
+            this.Range["B12"].Value = 3898140.13;
+
+            this.get_Range("B2:B12").NumberFormat = "#,###.00";
+            this.Range["C2"].Value = 7735.0;
+            this.Range["C3"].Value = 65651.07;
+            this.Range["C4"].Value = 115375.90;
+            this.Range["C5"].Value = 134119.41;
+            this.Range["C6"].Value = 160577.65;
+            this.Range["C7"].Value = 323862.0;
+            this.Range["C8"].Value = 510451.0;
+            this.Range["C9"].Value = 974535.03;
+            this.Range["C10"].Value = 1299380.04;
+            this.Range["C11"].Value = 3898140.12;
+            this.Range["C12"].Value = 12000000.0;
+
+            this.get_Range("C2:C12").NumberFormat = "#,###.00";
+            this.Range["D2"].Value = 0.0;
+            this.Range["D3"].Value = 148.51;
+            this.Range["D4"].Value = 3855.14;
+            this.Range["D5"].Value = 9265.20;
+            this.Range["D6"].Value = 12264.16;
+            this.Range["D7"].Value = 17005.47;
+            this.Range["D8"].Value = 51883.01;
+            this.Range["D9"].Value = 95768.74;
+            this.Range["D10"].Value = 234993.95;
+            this.Range["D11"].Value = 338944.34;
+            this.Range["D12"].Value = 1222522.76;
+
+            this.get_Range("D2:D12").NumberFormat = "#,###.00";
+            this.Range["E2"].Value = 1.92;
+            this.Range["E3"].Value = 6.4;
+            this.Range["E4"].Value = 10.88;
+            this.Range["E5"].Value = 16.0;
+            this.Range["E6"].Value = 17.92;
+            this.Range["E7"].Value = 21.36;
+            this.Range["E8"].Value = 23.52;
+            this.Range["E9"].Value = 30.0;
+            this.Range["E10"].Value = 32.0;
+            this.Range["E11"].Value = 34.0;
+            this.Range["E12"].Value = 35.0;
+
+            this.get_Range("E2:E12").NumberFormat = "###.00";
+            this.Range["F2"].FormulaLocal = "=(B2/12)*1";
+            this.Range["F3"].FormulaLocal = "=(B3/12)*1";
+            this.Range["F4"].FormulaLocal = "=(B4/12)*1";
+            this.Range["F5"].FormulaLocal = "=(B5/12)*1";
+            this.Range["F6"].FormulaLocal = "=(B6/12)*1";
+            this.Range["F7"].FormulaLocal = "=(B7/12)*1";
+            this.Range["F8"].FormulaLocal = "=(B8/12)*1";
+            this.Range["F9"].FormulaLocal = "=(B9/12)*1";
+            this.Range["F10"].FormulaLocal = "=(B10/12)*1";
+            this.Range["F11"].FormulaLocal = "=(B11/12)*1";
+            this.Range["F12"].FormulaLocal = "=(B12/12)*1";
+            this.Range["G2"].FormulaLocal = "=(D2/12)*1";
+            this.Range["G3"].FormulaLocal = "=(D3/12)*1";
+            this.Range["G4"].FormulaLocal = "=(D4/12)*1";
+            this.Range["G5"].FormulaLocal = "=(D5/12)*1";
+            this.Range["G6"].FormulaLocal = "=(D6/12)*1";
+            this.Range["G7"].FormulaLocal = "=(D7/12)*1";
+            this.Range["G8"].FormulaLocal = "=(D8/12)*1";
+            this.Range["G9"].FormulaLocal = "=(D9/12)*1";
+            this.Range["G10"].FormulaLocal = "=(D10/12)*1";
+            this.Range["G11"].FormulaLocal = "=(D11/12)*1";
+            this.Range["G12"].FormulaLocal = "=(D12/12)*1";
+            this.Range["H2"].FormulaLocal = "=(B2/12)*2";
+            this.Range["H3"].FormulaLocal = "=(B3/12)*2";
+            this.Range["H4"].FormulaLocal = "=(B4/12)*2";
+            this.Range["H5"].FormulaLocal = "=(B5/12)*2";
+            this.Range["H6"].FormulaLocal = "=(B6/12)*2";
+            this.Range["H7"].FormulaLocal = "=(B7/12)*2";
+            this.Range["H8"].FormulaLocal = "=(B8/12)*2";
+            this.Range["H9"].FormulaLocal = "=(B9/12)*2";
+            this.Range["H10"].FormulaLocal = "=(B10/12)*2";
+            this.Range["H11"].FormulaLocal = "=(B11/12)*2";
+            this.Range["H12"].FormulaLocal = "=(B12/12)*2";
+            this.Range["I2"].FormulaLocal = "=(D2/12)*2";
+            this.Range["I3"].FormulaLocal = "=(D3/12)*2";
+            this.Range["I4"].FormulaLocal = "=(D4/12)*2";
+            this.Range["I5"].FormulaLocal = "=(D5/12)*2";
+            this.Range["I6"].FormulaLocal = "=(D6/12)*2";
+            this.Range["I7"].FormulaLocal = "=(D7/12)*2";
+            this.Range["I8"].FormulaLocal = "=(D8/12)*2";
+            this.Range["I9"].FormulaLocal = "=(D9/12)*2";
+            this.Range["I10"].FormulaLocal = "=(D10/12)*2";
+            this.Range["I11"].FormulaLocal = "=(D11/12)*2";
+            this.Range["I12"].FormulaLocal = "=(D12/12)*2";
+            this.Range["J2"].FormulaLocal = "=(B2/12)*3";
+            this.Range["J3"].FormulaLocal = "=(B3/12)*3";
+            this.Range["J4"].FormulaLocal = "=(B4/12)*3";
+            this.Range["J5"].FormulaLocal = "=(B5/12)*3";
+            this.Range["J6"].FormulaLocal = "=(B6/12)*3";
+            this.Range["J7"].FormulaLocal = "=(B7/12)*3";
+            this.Range["J8"].FormulaLocal = "=(B8/12)*3";
+            this.Range["J9"].FormulaLocal = "=(B9/12)*3";
+            this.Range["J10"].FormulaLocal = "=(B10/12)*3";
+            this.Range["J11"].FormulaLocal = "=(B11/12)*3";
+            this.Range["J12"].FormulaLocal = "=(B12/12)*3";
+            this.Range["K2"].FormulaLocal = "=(D2/12)*3";
+            this.Range["K3"].FormulaLocal = "=(D3/12)*3";
+            this.Range["K4"].FormulaLocal = "=(D4/12)*3";
+            this.Range["K5"].FormulaLocal = "=(D5/12)*3";
+            this.Range["K6"].FormulaLocal = "=(D6/12)*3";
+            this.Range["K7"].FormulaLocal = "=(D7/12)*3";
+            this.Range["K8"].FormulaLocal = "=(D8/12)*3";
+            this.Range["K9"].FormulaLocal = "=(D9/12)*3";
+            this.Range["K10"].FormulaLocal = "=(D10/12)*3";
+            this.Range["K11"].FormulaLocal = "=(D11/12)*3";
+            this.Range["K12"].FormulaLocal = "=(D12/12)*3";
+            this.Range["L2"].FormulaLocal = "=(B2/12)*4";
+            this.Range["L3"].FormulaLocal = "=(B3/12)*4";
+            this.Range["L4"].FormulaLocal = "=(B4/12)*4";
+            this.Range["L5"].FormulaLocal = "=(B5/12)*4";
+            this.Range["L6"].FormulaLocal = "=(B6/12)*4";
+            this.Range["L7"].FormulaLocal = "=(B7/12)*4";
+            this.Range["L8"].FormulaLocal = "=(B8/12)*4";
+            this.Range["L9"].FormulaLocal = "=(B9/12)*4";
+            this.Range["L10"].FormulaLocal = "=(B10/12)*4";
+            this.Range["L11"].FormulaLocal = "=(B11/12)*4";
+            this.Range["L12"].FormulaLocal = "=(B12/12)*4";
+            this.Range["M2"].FormulaLocal = "=(D2/12)*4";
+            this.Range["M3"].FormulaLocal = "=(D3/12)*4";
+            this.Range["M4"].FormulaLocal = "=(D4/12)*4";
+            this.Range["M5"].FormulaLocal = "=(D5/12)*4";
+            this.Range["M6"].FormulaLocal = "=(D6/12)*4";
+            this.Range["M7"].FormulaLocal = "=(D7/12)*4";
+            this.Range["M8"].FormulaLocal = "=(D8/12)*4";
+            this.Range["M9"].FormulaLocal = "=(D9/12)*4";
+            this.Range["M10"].FormulaLocal = "=(D10/12)*4";
+            this.Range["M11"].FormulaLocal = "=(D11/12)*4";
+            this.Range["M12"].FormulaLocal = "=(D12/12)*4";
+            this.Range["N2"].FormulaLocal = "=(B2/12)*5";
+            this.Range["N3"].FormulaLocal = "=(B3/12)*5";
+            this.Range["N4"].FormulaLocal = "=(B4/12)*5";
+            this.Range["N5"].FormulaLocal = "=(B5/12)*5";
+            this.Range["N6"].FormulaLocal = "=(B6/12)*5";
+            this.Range["N7"].FormulaLocal = "=(B7/12)*5";
+            this.Range["N8"].FormulaLocal = "=(B8/12)*5";
+            this.Range["N9"].FormulaLocal = "=(B9/12)*5";
+            this.Range["N10"].FormulaLocal = "=(B10/12)*5";
+            this.Range["N11"].FormulaLocal = "=(B11/12)*5";
+            this.Range["N12"].FormulaLocal = "=(B12/12)*5";
+            this.Range["O2"].FormulaLocal = "=(D2/12)*5";
+            this.Range["O3"].FormulaLocal = "=(D3/12)*5";
+            this.Range["O4"].FormulaLocal = "=(D4/12)*5";
+            this.Range["O5"].FormulaLocal = "=(D5/12)*5";
+            this.Range["O6"].FormulaLocal = "=(D6/12)*5";
+            this.Range["O7"].FormulaLocal = "=(D7/12)*5";
+            this.Range["O8"].FormulaLocal = "=(D8/12)*5";
+            this.Range["O9"].FormulaLocal = "=(D9/12)*5";
+            this.Range["O10"].FormulaLocal = "=(D10/12)*5";
+            this.Range["O11"].FormulaLocal = "=(D11/12)*5";
+            this.Range["O12"].FormulaLocal = "=(D12/12)*5";
+            this.Range["P2"].FormulaLocal = "=(B2/12)*6";
+            this.Range["P3"].FormulaLocal = "=(B3/12)*6";
+            this.Range["P4"].FormulaLocal = "=(B4/12)*6";
+            this.Range["P5"].FormulaLocal = "=(B5/12)*6";
+            this.Range["P6"].FormulaLocal = "=(B6/12)*6";
+            this.Range["P7"].FormulaLocal = "=(B7/12)*6";
+            this.Range["P8"].FormulaLocal = "=(B8/12)*6";
+            this.Range["P9"].FormulaLocal = "=(B9/12)*6";
+            this.Range["P10"].FormulaLocal = "=(B10/12)*6";
+            this.Range["P11"].FormulaLocal = "=(B11/12)*6";
+            this.Range["P12"].FormulaLocal = "=(B12/12)*6";
+            this.Range["Q2"].FormulaLocal = "=(D2/12)*6";
+            this.Range["Q3"].FormulaLocal = "=(D3/12)*6";
+            this.Range["Q4"].FormulaLocal = "=(D4/12)*6";
+            this.Range["Q5"].FormulaLocal = "=(D5/12)*6";
+            this.Range["Q6"].FormulaLocal = "=(D6/12)*6";
+            this.Range["Q7"].FormulaLocal = "=(D7/12)*6";
+            this.Range["Q8"].FormulaLocal = "=(D8/12)*6";
+            this.Range["Q9"].FormulaLocal = "=(D9/12)*6";
+            this.Range["Q10"].FormulaLocal = "=(D10/12)*6";
+            this.Range["Q11"].FormulaLocal = "=(D11/12)*6";
+            this.Range["Q12"].FormulaLocal = "=(D12/12)*6";
+            this.Range["R2"].FormulaLocal = "=(B2/12)*7";
+            this.Range["R3"].FormulaLocal = "=(B3/12)*7";
+            this.Range["R4"].FormulaLocal = "=(B4/12)*7";
+            this.Range["R5"].FormulaLocal = "=(B5/12)*7";
+            this.Range["R6"].FormulaLocal = "=(B6/12)*7";
+            this.Range["R7"].FormulaLocal = "=(B7/12)*7";
+            this.Range["R8"].FormulaLocal = "=(B8/12)*7";
+            this.Range["R9"].FormulaLocal = "=(B9/12)*7";
+            this.Range["R10"].FormulaLocal = "=(B10/12)*7";
+            this.Range["R11"].FormulaLocal = "=(B11/12)*7";
+            this.Range["R12"].FormulaLocal = "=(B12/12)*7";
+            this.Range["S2"].FormulaLocal = "=(D2/12)*7";
+            this.Range["S3"].FormulaLocal = "=(D3/12)*7";
+            this.Range["S4"].FormulaLocal = "=(D4/12)*7";
+            this.Range["S5"].FormulaLocal = "=(D5/12)*7";
+            this.Range["S6"].FormulaLocal = "=(D6/12)*7";
+            this.Range["S7"].FormulaLocal = "=(D7/12)*7";
+            this.Range["S8"].FormulaLocal = "=(D8/12)*7";
+            this.Range["S9"].FormulaLocal = "=(D9/12)*7";
+            this.Range["S10"].FormulaLocal = "=(D10/12)*7";
+            this.Range["S11"].FormulaLocal = "=(D11/12)*7";
+            this.Range["S12"].FormulaLocal = "=(D12/12)*7";
+            this.Range["T2"].FormulaLocal = "=(B2/12)*8";
+            this.Range["T3"].FormulaLocal = "=(B3/12)*8";
+            this.Range["T4"].FormulaLocal = "=(B4/12)*8";
+            this.Range["T5"].FormulaLocal = "=(B5/12)*8";
+            this.Range["T6"].FormulaLocal = "=(B6/12)*8";
+            this.Range["T7"].FormulaLocal = "=(B7/12)*8";
+            this.Range["T8"].FormulaLocal = "=(B8/12)*8";
+            this.Range["T9"].FormulaLocal = "=(B9/12)*8";
+            this.Range["T10"].FormulaLocal = "=(B10/12)*8";
+            this.Range["T11"].FormulaLocal = "=(B11/12)*8";
+            this.Range["T12"].FormulaLocal = "=(B12/12)*8";
+            this.Range["U2"].FormulaLocal = "=(D2/12)*8";
+            this.Range["U3"].FormulaLocal = "=(D3/12)*8";
+            this.Range["U4"].FormulaLocal = "=(D4/12)*8";
+            this.Range["U5"].FormulaLocal = "=(D5/12)*8";
+            this.Range["U6"].FormulaLocal = "=(D6/12)*8";
+            this.Range["U7"].FormulaLocal = "=(D7/12)*8";
+            this.Range["U8"].FormulaLocal = "=(D8/12)*8";
+            this.Range["U9"].FormulaLocal = "=(D9/12)*8";
+            this.Range["U10"].FormulaLocal = "=(D10/12)*8";
+            this.Range["U11"].FormulaLocal = "=(D11/12)*8";
+            this.Range["U12"].FormulaLocal = "=(D12/12)*8";
+            this.Range["V2"].FormulaLocal = "=(B2/12)*9";
+            this.Range["V3"].FormulaLocal = "=(B3/12)*9";
+            this.Range["V4"].FormulaLocal = "=(B4/12)*9";
+            this.Range["V5"].FormulaLocal = "=(B5/12)*9";
+            this.Range["V6"].FormulaLocal = "=(B6/12)*9";
+            this.Range["V7"].FormulaLocal = "=(B7/12)*9";
+            this.Range["V8"].FormulaLocal = "=(B8/12)*9";
+            this.Range["V9"].FormulaLocal = "=(B9/12)*9";
+            this.Range["V10"].FormulaLocal = "=(B10/12)*9";
+            this.Range["V11"].FormulaLocal = "=(B11/12)*9";
+            this.Range["V12"].FormulaLocal = "=(B12/12)*9";
+            this.Range["W2"].FormulaLocal = "=(D2/12)*9";
+            this.Range["W3"].FormulaLocal = "=(D3/12)*9";
+            this.Range["W4"].FormulaLocal = "=(D4/12)*9";
+            this.Range["W5"].FormulaLocal = "=(D5/12)*9";
+            this.Range["W6"].FormulaLocal = "=(D6/12)*9";
+            this.Range["W7"].FormulaLocal = "=(D7/12)*9";
+            this.Range["W8"].FormulaLocal = "=(D8/12)*9";
+            this.Range["W9"].FormulaLocal = "=(D9/12)*9";
+            this.Range["W10"].FormulaLocal = "=(D10/12)*9";
+            this.Range["W11"].FormulaLocal = "=(D11/12)*9";
+            this.Range["W12"].FormulaLocal = "=(D12/12)*9";
+            this.Range["X2"].FormulaLocal = "=(B2/12)*10";
+            this.Range["X3"].FormulaLocal = "=(B3/12)*10";
+            this.Range["X4"].FormulaLocal = "=(B4/12)*10";
+            this.Range["X5"].FormulaLocal = "=(B5/12)*10";
+            this.Range["X6"].FormulaLocal = "=(B6/12)*10";
+            this.Range["X7"].FormulaLocal = "=(B7/12)*10";
+            this.Range["X8"].FormulaLocal = "=(B8/12)*10";
+            this.Range["X9"].FormulaLocal = "=(B9/12)*10";
+            this.Range["X10"].FormulaLocal = "=(B10/12)*10";
+            this.Range["X11"].FormulaLocal = "=(B11/12)*10";
+            this.Range["X12"].FormulaLocal = "=(B12/12)*10";
+            this.Range["Y2"].FormulaLocal = "=(D2/12)*10";
+            this.Range["Y3"].FormulaLocal = "=(D3/12)*10";
+            this.Range["Y4"].FormulaLocal = "=(D4/12)*10";
+            this.Range["Y5"].FormulaLocal = "=(D5/12)*10";
+            this.Range["Y6"].FormulaLocal = "=(D6/12)*10";
+            this.Range["Y7"].FormulaLocal = "=(D7/12)*10";
+            this.Range["Y8"].FormulaLocal = "=(D8/12)*10";
+            this.Range["Y9"].FormulaLocal = "=(D9/12)*10";
+            this.Range["Y10"].FormulaLocal = "=(D10/12)*10";
+            this.Range["Y11"].FormulaLocal = "=(D11/12)*10";
+            this.Range["Y12"].FormulaLocal = "=(D12/12)*10";
+            this.Range["Z2"].FormulaLocal = "=(B2/12)*11";
+            this.Range["Z3"].FormulaLocal = "=(B3/12)*11";
+            this.Range["Z4"].FormulaLocal = "=(B4/12)*11";
+            this.Range["Z5"].FormulaLocal = "=(B5/12)*11";
+            this.Range["Z6"].FormulaLocal = "=(B6/12)*11";
+            this.Range["Z7"].FormulaLocal = "=(B7/12)*11";
+            this.Range["Z8"].FormulaLocal = "=(B8/12)*11";
+            this.Range["Z9"].FormulaLocal = "=(B9/12)*11";
+            this.Range["Z10"].FormulaLocal = "=(B10/12)*11";
+            this.Range["Z11"].FormulaLocal = "=(B11/12)*11";
+            this.Range["Z12"].FormulaLocal = "=(B12/12)*11";
+            this.Range["AA2"].FormulaLocal = "=(D2/12)*11";
+            this.Range["AA3"].FormulaLocal = "=(D3/12)*11";
+            this.Range["AA4"].FormulaLocal = "=(D4/12)*11";
+            this.Range["AA5"].FormulaLocal = "=(D5/12)*11";
+            this.Range["AA6"].FormulaLocal = "=(D6/12)*11";
+            this.Range["AA7"].FormulaLocal = "=(D7/12)*11";
+            this.Range["AA8"].FormulaLocal = "=(D8/12)*11";
+            this.Range["AA9"].FormulaLocal = "=(D9/12)*11";
+            this.Range["AA10"].FormulaLocal = "=(D10/12)*11";
+            this.Range["AA11"].FormulaLocal = "=(D11/12)*11";
+            this.Range["AA12"].FormulaLocal = "=(D12/12)*11";
+            this.Range["AB2"].FormulaLocal = "=(B2)";
+            this.Range["AB3"].FormulaLocal = "=(B3)";
+            this.Range["AB4"].FormulaLocal = "=(B4)";
+            this.Range["AB5"].FormulaLocal = "=(B5)";
+            this.Range["AB6"].FormulaLocal = "=(B6)";
+            this.Range["AB7"].FormulaLocal = "=(B7)";
+            this.Range["AB8"].FormulaLocal = "=(B8)";
+            this.Range["AB9"].FormulaLocal = "=(B9)";
+            this.Range["AB10"].FormulaLocal = "=(B10)";
+            this.Range["AB11"].FormulaLocal = "=(B11)";
+            this.Range["AB12"].FormulaLocal = "=(B12)";
+            this.Range["AC2"].FormulaLocal = "=(D2)";
+            this.Range["AC3"].FormulaLocal = "=(D3)";
+            this.Range["AC4"].FormulaLocal = "=(D4)";
+            this.Range["AC5"].FormulaLocal = "=(D5)";
+            this.Range["AC6"].FormulaLocal = "=(D6)";
+            this.Range["AC7"].FormulaLocal = "=(D7)";
+            this.Range["AC8"].FormulaLocal = "=(D8)";
+            this.Range["AC9"].FormulaLocal = "=(D9)";
+            this.Range["AC10"].FormulaLocal = "=(D10)";
+            this.Range["AC11"].FormulaLocal = "=(D11)";
+            this.Range["AC12"].FormulaLocal = "=(D12)";
+            this.Protect("SHEET_PASSWORD");
+        }
+
+        private void Hoja12_Shutdown(object sender, System.EventArgs e)
+        {
+        }
+
+        #region Código generado por el Diseñador de VSTO
+
+        /// <summary>
+        /// Método necesario para admitir el Diseñador. No se puede modificar
+        /// el contenido de este método con el editor de código.
+        /// </summary>
+        private void InternalStartup()
+        {
+            this.Startup += new System.EventHandler(Hoja12_Startup);
+            this.Shutdown += new System.EventHandler(Hoja12_Shutdown);
+        }
+        
+        #endregion
+
+    }
+}
