@@ -13,6 +13,11 @@ namespace BRARODOR
 {
     public partial class Ribbon1
     {
+        private void Ribbon1_Load(object sender, RibbonUIEventArgs e)
+        {
+
+        }
+
         private void button1_Click(object sender, RibbonControlEventArgs e)
         {
             excel.Worksheet ws1 = Globals.ThisWorkbook.Application.ActiveSheet;

@@ -7,6 +7,7 @@ namespace BRARODOR {
     [global::Microsoft.VisualStudio.Tools.Applications.Runtime.StartupObjectAttribute(19)]
     [global::System.Security.Permissions.PermissionSetAttribute(global::System.Security.Permissions.SecurityAction.Demand, Name="FullTrust")]
     public sealed class Hoja11 : global::Microsoft.Office.Tools.Excel.WorksheetBase {
+        private object missing;
         
         private void Hoja11_Startup(object sender, System.EventArgs e) {
             global::Microsoft.Office.Interop.Excel.Worksheet T31 = Globals.ThisWorkbook.Application.Sheets["T3"];

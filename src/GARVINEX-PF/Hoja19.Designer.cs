@@ -1,5 +1,6 @@
 namespace BRARODOR {
     public sealed partial class Hoja19 {
+        private object missing;
 
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]

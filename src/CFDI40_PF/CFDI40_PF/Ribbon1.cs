@@ -3,10 +3,7 @@ using System;
 using System.Drawing.Imaging;
 using Microsoft.Office.Tools.Excel;
 using System.Windows.Forms;
-using Spinit.Com.Cfdi.Cliente;
-using Spinit.Services.Intf;
 using System.Data.SqlTypes;
-using root.gob.mx.Cfdi.Timbrado;
 using Microsoft.Office.Interop.Excel;
 
 namespace BRARODOR

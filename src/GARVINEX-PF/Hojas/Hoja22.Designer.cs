@@ -84,6 +84,61 @@ namespace BRARODOR
             this.Startup += new System.EventHandler(this.Hoja22_Startup);
             this.Shutdown += new System.EventHandler(this.Hoja22_Shutdown);            
         }
+
+        private void cbMonitor_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            try
+            {
+                this.Unprotect(4954);
+                Aux22 m = new Aux22();
+                m.M1();
+                this.Protect(4954);
+            }
+            catch
+            {
+                System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                return;
+            }
+        }
+
+        private void cbMonitor_DropDown(object sender, System.EventArgs e)
+        {
+            cbMonitor.DrawMode = System.Windows.Forms.DrawMode.Normal;
+        }
+
+        internal global::Microsoft.Office.Tools.Excel.Controls.ComboBox cbMonitor;
+
+        [global::System.Diagnostics.DebuggerNonUserCode]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        public Hoja22(global::Microsoft.Office.Tools.Excel.Factory factory, global::System.IServiceProvider serviceProvider)
+            : base(factory, serviceProvider, "Hoja22", "Hoja22")
+        {
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCode]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        protected override void Initialize()
+        {
+            base.Initialize();
+            Globals.Hoja22 = this;
+            global::System.Windows.Forms.Application.EnableVisualStyles();
+            this.cbMonitor = new global::Microsoft.Office.Tools.Excel.Controls.ComboBox(Globals.Factory, this.ItemProvider, this.HostContext, "2BF6D4F7F29EC025AD52ACC02D5F8666522AD2", "2BF6D4F7F29EC025AD52ACC02D5F8666522AD2", this, "cbMonitor");
+            this.cbMonitor.AllowDrop = true;
+            this.cbMonitor.BackColor = global::System.Drawing.Color.LightGreen;
+            this.cbMonitor.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "1-12", "0-12" });
+            this.cbMonitor.Name = "cbMonitor";
+            this.cbMonitor.Text = "PERIODO";
+            this.cbMonitor.Visible = false;
+            this.cbMonitor.BindingContext = this.BindingContext;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCode]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        protected override void FinishInitialization()
+        {
+            this.InternalStartup();
+            this.OnStartup();
+        }
         #endregion
     }
 }

@@ -8,7 +8,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using Office = Microsoft.Office.Core;
 using System.Net.Mail;
 using System.Xml.Serialization;
-using control = Microsoft.Office.Tools.Excel.Control;
 
 namespace BRARODOR
 {

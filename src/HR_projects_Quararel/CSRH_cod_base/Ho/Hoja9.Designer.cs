@@ -9,6 +9,7 @@ namespace BRARODOR {
     [global::System.Security.Permissions.PermissionSetAttribute(global::System.Security.Permissions.SecurityAction.Demand, Name="FullTrust")]
     [global::Microsoft.VisualStudio.Tools.Applications.Runtime.StartupObjectAttribute(17)]
     public sealed class Hoja9 : Microsoft.Office.Tools.Excel.WorksheetBase {
+        private object missing;
         
         private void Hoja9_Startup(object sender, System.EventArgs e) {
             this.Unprotect("SHEET_PASSWORD");

@@ -127,6 +127,10 @@ namespace BRARODOR
 
         }
 
+        private void button6_Click(object sender, Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs e)
+        {
+        }
+
         private void button4_Click(object sender, Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs e)
         {
             MessageBox.Show("soporte@contacto.example");

@@ -1,0 +1,24 @@
+namespace BRARODOR
+{
+    [global::Microsoft.VisualStudio.Tools.Applications.Runtime.StartupObjectAttribute(9)]
+    [global::System.Security.Permissions.PermissionSet(global::System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
+    public sealed partial class Hoja15 : global::Microsoft.Office.Tools.Excel.WorksheetBase
+    {
+        [global::System.Diagnostics.DebuggerNonUserCode]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        public Hoja15(global::Microsoft.Office.Tools.Excel.Factory factory, global::System.IServiceProvider serviceProvider)
+            : base(factory, serviceProvider, "Hoja15", "Hoja15")
+        {
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCode]
+        [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        protected override void Initialize()
+        {
+            base.Initialize();
+            Globals.Hoja15 = this;
+            global::System.Windows.Forms.Application.EnableVisualStyles();
+        }
+    }
+}

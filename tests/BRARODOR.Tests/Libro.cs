@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Office.Tools.Ribbon;
+using SustitutoExcel;
+using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BRARODOR.Tests
+{
+    /// <summary>El libro abierto por el arranque del sustituto de Excel, y el usuario que lo maneja.</summary>
+    static class Libro
+    {
+        public static readonly string Carpeta = AppDomain.CurrentDomain.BaseDirectory;
+
+        public static void Abrir() { ExcelHost.Abrir(Path.Combine(Carpeta, "BRARODOR.dll")); }
+
+        public static Excel.Worksheet Hoja(string nombre) { return ExcelHost.Aplicacion.Sheets[nombre]; }
+        public static Excel.Range Celda(string hoja, string direccion) { return Hoja(hoja).Range[direccion]; }
+        public static object Valor(string hoja, string direccion) { return Celda(hoja, direccion).Value; }
+        public static string Formula(string hoja, string direccion) { return Celda(hoja, direccion).FormulaLocal; }
+        public static string HojaActiva { get { return ExcelHost.Aplicacion.ActiveSheet.Name; } }
+
+        /// <summary>El usuario se pone en una celda.</summary>
+        public static void Ir(string hoja, string direccion) { Celda(hoja, direccion).Select(); }
+
+        public static IEnumerable<RibbonComponent> Controles()
+        {
+            foreach (var grupo in ExcelHost.Cintas.SelectMany(c => c.Tabs).SelectMany(t => t.Groups))
+                foreach (var control in grupo.Items)
+                {
+                    yield return control;
+                    var lista = control as RibbonDropDown;
+                    if (lista != null) foreach (var b in lista.Buttons) yield return b;
+                }
+        }
+
+        public static T Control<T>(string nombre) where T : RibbonComponent { return (T)Controles().Single(c => c.Name == nombre); }
+        public static void Pulsar(string boton) { Control<RibbonButton>(boton).Pulsar(); }
+        public static void Elegir(string lista, string opcion) { Control<RibbonDropDown>(lista).Elegir(opcion); }
+
+        /// <summary>El botón de una lista de la cinta (VER XML, CALCULAR DEP).</summary>
+        public static void PulsarBotonDe(string lista, string boton) { Control<RibbonDropDown>(lista).PulsarBoton(Control<RibbonButton>(boton)); }
+
+        /// <summary>Elige un periodo en el ComboBox de una hoja, como el usuario.</summary>
+        public static void ElegirPeriodo(string hoja, string combo, string periodo)
+        {
+            var cb = (ComboBox)Hoja(hoja).Controles.Single(c => c.Name == combo);
+            cb.SelectedItem = periodo;
+        }
+    }
+
+    /// <summary>Contesta los cuadros de diálogo como lo haría el usuario y guarda sus mensajes.</summary>
+    class Usuario : IDisposable
+    {
+        readonly Queue<object> respuestas;
+        readonly Timer reloj = new Timer { Interval = 50 };
+        public readonly List<string> Mensajes = new List<string>();
+
+        /// <summary>Cada respuesta es un DialogResult para un mensaje, o un string[] de archivos para el
+        /// cuadro de abrir archivo.</summary>
+        public Usuario(params object[] respuestas)
+        {
+            this.respuestas = new Queue<object>(respuestas);
+            reloj.Tick += delegate { Contestar(); };
+            reloj.Start();
+        }
+
+        void Contestar()
+        {
+            Form dialogo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+            if (dialogo == null) return;
+            object respuesta = respuestas.Count > 0 ? respuestas.Dequeue() : DialogResult.Cancel;
+            var archivos = respuesta as string[];
+            if (archivos != null)
+            {
+                Campo<ComboBox>(dialogo, "fileNameComboBox").Text = string.Join(" ", archivos.Select(a => "\"" + a + "\""));
+                Campo<Button>(dialogo, "openSaveButton").PerformClick();
+                return;
+            }
+            var texto = dialogo.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            Mensajes.Add(texto != null ? (string)texto.GetValue(dialogo) : dialogo.Text);
+            Button boton = Botones(dialogo).FirstOrDefault(b => b.DialogResult == (DialogResult)respuesta)
+                ?? Botones(dialogo).First(b => b.DialogResult == DialogResult.Cancel || b.DialogResult == DialogResult.OK);
+            boton.PerformClick();
+        }
+
+        static IEnumerable<Button> Botones(Control c)
+        {
+            foreach (Control hijo in c.Controls)
+            {
+                if (hijo is Button) yield return (Button)hijo;
+                foreach (var b in Botones(hijo)) yield return b;
+            }
+        }
+
+        static T Campo<T>(Form dialogo, string nombre)
+        {
+            for (Type t = dialogo.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (f != null) return (T)f.GetValue(dialogo);
+            }
+            throw new MissingFieldException(nombre);
+        }
+
+        public void Dispose() { reloj.Stop(); reloj.Dispose(); }
+    }
+}
