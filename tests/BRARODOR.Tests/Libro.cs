@@ -79,34 +79,22 @@ namespace BRARODOR.Tests
             var archivos = respuesta as string[];
             if (archivos != null)
             {
-                Campo<ComboBox>(dialogo, "fileNameComboBox").Text = string.Join(" ", archivos.Select(a => "\"" + a + "\""));
-                Campo<Button>(dialogo, "openSaveButton").PerformClick();
+                Todos<ComboBox>(dialogo).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = string.Join(" ", archivos.Select(a => "\"" + a + "\""));
+                Todos<Button>(dialogo).First(b => b.Text.Replace("&", "") == "Open").PerformClick();
                 return;
             }
             var texto = dialogo.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
             Mensajes.Add(texto != null ? (string)texto.GetValue(dialogo) : dialogo.Text);
-            Button boton = Botones(dialogo).FirstOrDefault(b => b.DialogResult == (DialogResult)respuesta)
-                ?? Botones(dialogo).First(b => b.DialogResult == DialogResult.Cancel || b.DialogResult == DialogResult.OK);
-            boton.PerformClick();
+            Todos<Button>(dialogo).First(b => b.Text.Replace("&", "") == respuesta.ToString()).PerformClick();
         }
 
-        static IEnumerable<Button> Botones(Control c)
+        static IEnumerable<T> Todos<T>(Control c) where T : Control
         {
             foreach (Control hijo in c.Controls)
             {
-                if (hijo is Button) yield return (Button)hijo;
-                foreach (var b in Botones(hijo)) yield return b;
+                if (hijo is T) yield return (T)hijo;
+                foreach (var b in Todos<T>(hijo)) yield return b;
             }
-        }
-
-        static T Campo<T>(Form dialogo, string nombre)
-        {
-            for (Type t = dialogo.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic);
-                if (f != null) return (T)f.GetValue(dialogo);
-            }
-            throw new MissingFieldException(nombre);
         }
 
         public void Dispose() { reloj.Stop(); reloj.Dispose(); }
