@@ -76,7 +76,7 @@ namespace SustitutoExcel
     /// <summary>La ventana: la cinta como barra de herramientas y una pestaña por hoja visible.</summary>
     class Ventana : Form
     {
-        readonly ToolStrip cinta = new ToolStrip();
+        readonly ToolStrip cinta = new ToolStrip { LayoutStyle = ToolStripLayoutStyle.Flow, Dock = DockStyle.Top };
         readonly TabControl pestanas = new TabControl { Dock = DockStyle.Fill };
         bool actualizando;
 
@@ -87,7 +87,7 @@ namespace SustitutoExcel
             Height = 700;
             foreach (RibbonTab tab in ExcelHost.Cintas.SelectMany(c => c.Tabs))
             {
-                cinta.Items.Add(new ToolStripLabel(tab.Label) { Font = new System.Drawing.Font(Font, System.Drawing.FontStyle.Bold) });
+                cinta.Items.Add(new ToolStripLabel("[" + tab.Label + "]"));
                 foreach (RibbonGroup grupo in tab.Groups)
                 {
                     cinta.Items.Add(new ToolStripSeparator());

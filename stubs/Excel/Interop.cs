@@ -89,7 +89,23 @@ namespace Microsoft.Office.Interop.Excel
 
         public Application Application { get; private set; }
         public string Name { get; set; }
-        public XlSheetVisibility Visible { get; set; }
+        XlSheetVisibility visible;
+
+        /// <summary>Al ocultar la hoja activa se activa la siguiente hoja visible, como en Excel.</summary>
+        public XlSheetVisibility Visible
+        {
+            get { return visible; }
+            set
+            {
+                visible = value;
+                if (value != XlSheetVisibility.xlSheetVisible && Application.Activa == this)
+                {
+                    int i = Application.Hojas.IndexOf(this);
+                    Application.Activa = Application.Hojas.Skip(i + 1).Concat(Application.Hojas.Take(i).Reverse())
+                        .FirstOrDefault(h => h.visible == XlSheetVisibility.xlSheetVisible) ?? this;
+                }
+            }
+        }
         public bool ProtectContents { get; private set; }
         public Sort Sort { get; private set; }
         public Range Range { get { return new Range(this, new List<Area> { new Area(1, 1, MaxFila, MaxColumna) }); } }

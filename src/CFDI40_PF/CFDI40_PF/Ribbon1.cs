@@ -56,7 +56,7 @@ namespace BRARODOR
                 {
                     return;
                 }
-                if (opcion == "FOLIO")
+                if (opcion == "FOLIO" && wk_name != "CFDIN")
                 {
                     wk.Unprotect(4954);
                     wk.Sort.SetRange(wk.Range["A1:AC5000"]);
@@ -66,7 +66,7 @@ namespace BRARODOR
                     wk.Sort.SortFields.Clear();             
                     wk.Protect(4954);
                 }
-                if (opcion == "FECHA")
+                if (opcion == "FECHA" && wk_name != "CFDIN")
                 {
                     wk.Unprotect(4954);
                     wk.Sort.SetRange(wk.Range["A1:AC5000"]);
@@ -85,7 +85,7 @@ namespace BRARODOR
                     if (opcion == "FOLIO")
                     {
                         wk.Unprotect(4954);
-                        wk.Sort.SetRange(wk.Range["A1:AC5000"]);
+                        wk.Sort.SetRange(wk.Range["A1:AQ5000"]);
                         wk.Sort.Header = Microsoft.Office.Interop.Excel.XlYesNoGuess.xlYes;
                         wk.Sort.SortFields.Add(wk.Range["F:F"], Microsoft.Office.Interop.Excel.XlSortOn.xlSortOnValues, Microsoft.Office.Interop.Excel.XlSortOrder.xlAscending);
                         wk.Sort.Apply();
@@ -114,9 +114,9 @@ namespace BRARODOR
             Microsoft.Office.Interop.Excel.Worksheet wk = Globals.ThisWorkbook.Application.ActiveSheet;
             string wk_name = wk.Name;
             string row = wk.Application.ActiveCell.Row.ToString();
-            string domi = wk.Application.ActiveCell.Value;
-            string periodo = wk.Range["E" + row].Value;
-            string tipo = wk.Range["M" + row].Value;
+            string domi = Convert.ToString(wk.Application.ActiveCell.Value);
+            string periodo = Convert.ToString(wk.Range["E" + row].Value);
+            string tipo = Convert.ToString(wk.Range["M" + row].Value);
             string opcion = dropDown3.SelectedItem.Label;
             if (wk_name == "CFDIE" || wk.Name == "CFDIR" || wk_name == "CFDIC" || wk_name == "CFDIN")
             {
@@ -153,7 +153,7 @@ namespace BRARODOR
                         wk.Protect(4954);
                     }
                 }
-                if (opcion == "TIPO COMP")
+                if (opcion == "T COMPROBANTE")
                 {
                     if (wk_name == "CFDIN")
                     {
