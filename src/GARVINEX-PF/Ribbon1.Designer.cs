@@ -56,6 +56,7 @@ namespace BRARODOR
             this.dropDown9 = this.Factory.CreateRibbonDropDown();
             this.button6 = this.Factory.CreateRibbonButton();
             this.dropDown10 = this.Factory.CreateRibbonDropDown();
+            this.button3 = this.Factory.CreateRibbonButton();
             this.group4 = this.Factory.CreateRibbonGroup();
             this.dropDown8 = this.Factory.CreateRibbonDropDown();
             this.button5 = this.Factory.CreateRibbonButton();
@@ -154,6 +155,7 @@ namespace BRARODOR
             this.group3.Items.Add(this.dropDown7);
             this.group3.Items.Add(this.dropDown9);
             this.group3.Items.Add(this.dropDown10);
+            this.group3.Items.Add(this.button3);
             this.group3.Label = "-     CALCULOS      -";
             this.group3.Name = "group3";
             // 
@@ -217,6 +219,12 @@ namespace BRARODOR
             this.dropDown10.Label = "TARIFAS ISR";
             this.dropDown10.Name = "dropDown10";
             this.dropDown10.SelectionChanged += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.dropDown10_SelectionChanged);
+            // 
+            // button3
+            // 
+            this.button3.Label = "COBROS / PAGOS";
+            this.button3.Name = "button3";
+            this.button3.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.button3_Click);
             // 
             // group4
             // 
@@ -285,6 +293,7 @@ namespace BRARODOR
         internal Microsoft.Office.Tools.Ribbon.RibbonDropDown dropDown9;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton button6;
         internal Microsoft.Office.Tools.Ribbon.RibbonDropDown dropDown10;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton button3;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup group4;
         internal Microsoft.Office.Tools.Ribbon.RibbonDropDown dropDown8;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton button5;

@@ -279,7 +279,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 string texto = value as string;
                 if (texto != null && texto.StartsWith("=")) { FormulaLocal = texto; return; }
-                foreach (var k in TodasLasCeldas()) Hoja.Escribir(k.Item1, k.Item2, new Celda { Valor = value });
+                foreach (var k in TodasLasCeldas()) Hoja.Escribir(k.Item1, k.Item2, new Celda { Valor = texto == "" ? null : value });
             }
         }
 

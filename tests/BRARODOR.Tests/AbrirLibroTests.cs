@@ -35,7 +35,7 @@ namespace BRARODOR.Tests
             var tab = ExcelHost.Cintas.Single().Tabs.Single();
             Assert.Equal("GARVINEX-PF", tab.Label);
             Assert.Equal(new[] { "group1", "group3", "group4" }, tab.Groups.Select(g => g.Name));
-            Assert.Equal(new[] { "button1", "separator1", "dropDown1", "dropDown2", "dropDown3", "dropDown7", "dropDown9", "dropDown10", "dropDown8", "button5", "button4" },
+            Assert.Equal(new[] { "button1", "separator1", "dropDown1", "dropDown2", "dropDown3", "dropDown7", "dropDown9", "dropDown10", "button3", "dropDown8", "button5", "button4" },
                 tab.Groups.SelectMany(g => g.Items).Select(c => c.Name));
             Assert.Equal("VER XML", Control<Microsoft.Office.Tools.Ribbon.RibbonButton>("button2").Label);
             Assert.NotNull(Control<Microsoft.Office.Tools.Ribbon.RibbonButton>("button1").Image);

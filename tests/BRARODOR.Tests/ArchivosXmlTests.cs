@@ -7,8 +7,16 @@ namespace BRARODOR.Tests
 {
     public class ArchivosXmlTests
     {
-        static string Dato(string archivo) { return Path.Combine(Carpeta, "Datos", archivo); }
-        static string[] Archivos(params string[] nombres) { return System.Array.ConvertAll(nombres, Dato); }
+        public static string Dato(string archivo) { return Path.Combine(Carpeta, "Datos", archivo); }
+        /// <summary>Los archivos visor.xml y declaracion.pdf son guiones que hacen las veces del visor del
+        /// sistema: al abrirse dejan un archivo .abierto a su lado.</summary>
+        public static bool Abierto(string archivo)
+        {
+            for (int i = 0; i < 100 && !File.Exists(archivo + ".abierto"); i++) System.Threading.Thread.Sleep(50);
+            return File.Exists(archivo + ".abierto");
+        }
+
+        public static string[] Archivos(params string[] nombres) { return System.Array.ConvertAll(nombres, Dato); }
 
         static Usuario Importar(string hoja, params string[] archivos)
         {
@@ -117,10 +125,19 @@ namespace BRARODOR.Tests
         }
 
         [Fact]
-        public void VerXml_AvisaSiElArchivoNoEstaOSiLaHojaNoAplica()
+        public void VerXml_AbreElArchivoDeLaCeldaYAvisaSiNoEsta()
         {
             Abrir();
-            Importar("CFDIE", "emitida40a.xml");
+            File.Delete(Dato("visor.xml.abierto"));
+            Ir("CFDIE", "A2");
+            Celda("CFDIE", "A2").Value = Dato("visor.xml");
+            using (var usuario = new Usuario())
+            {
+                PulsarBotonDe("dropDown1", "button2");
+                Assert.Empty(usuario.Mensajes);
+            }
+            Assert.True(Abierto(Dato("visor.xml")));
+
             Ir("CFDIE", "A3");
             using (var usuario = new Usuario(DialogResult.OK))
             {
