@@ -20,5 +20,13 @@ namespace BRARODOR
             Globals.Hoja18 = this;
             global::System.Windows.Forms.Application.EnableVisualStyles();
         }
+
+        [global::System.Diagnostics.DebuggerNonUserCode]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        protected override void FinishInitialization()
+        {
+            this.InternalStartup();
+            this.OnStartup();
+        }
     }
 }
