@@ -102,7 +102,7 @@ namespace SustitutoExcel
             Controls.Add(cinta);
             foreach (Worksheet hoja in ExcelHost.Aplicacion.Sheets)
                 foreach (Control c in hoja.Controles)
-                    if (c is ComboBox) ((ComboBox)c).SelectionChangeCommitted += delegate { BeginInvoke((Action)Actualizar); };
+                    if (c is ComboBox) ((ComboBox)c).SelectedIndexChanged += delegate { BeginInvoke((Action)Actualizar); };
             Actualizar();
         }
 
@@ -126,20 +126,33 @@ namespace SustitutoExcel
             }
         }
 
-        /// <summary>Vuelve a dibujar las pestañas de las hojas visibles y sus celdas.</summary>
+        readonly Dictionary<Worksheet, TabPage> paginas = new Dictionary<Worksheet, TabPage>();
+
+        /// <summary>Pone una pestaña por hoja visible y vuelve a llenar la de la hoja activa.</summary>
         void Actualizar()
         {
             actualizando = true;
-            pestanas.TabPages.Clear();
-            foreach (Worksheet hoja in ExcelHost.Aplicacion.Sheets.Where(h => h.Visible == XlSheetVisibility.xlSheetVisible))
+            var visibles = ExcelHost.Aplicacion.Sheets.Where(h => h.Visible == XlSheetVisibility.xlSheetVisible).ToList();
+            foreach (Worksheet hoja in visibles.Where(h => !paginas.ContainsKey(h)))
             {
-                var pagina = new TabPage(hoja.Name) { Tag = hoja };
-                pagina.Controls.Add(Cuadricula(hoja));
                 var panel = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
-                foreach (Control c in hoja.Controles.Where(c => c.Visible)) panel.Controls.Add(c);
-                pagina.Controls.Add(panel);
-                pestanas.TabPages.Add(pagina);
-                if (hoja == ExcelHost.Aplicacion.Activa) pestanas.SelectedTab = pagina;
+                panel.Controls.AddRange(hoja.Controles.ToArray());
+                paginas[hoja] = new TabPage(hoja.Name) { Tag = hoja };
+                paginas[hoja].Controls.Add(panel);
+            }
+            if (!pestanas.TabPages.Cast<TabPage>().Select(p => p.Tag).SequenceEqual(visibles))
+            {
+                pestanas.TabPages.Clear();
+                pestanas.TabPages.AddRange(visibles.Select(h => paginas[h]).ToArray());
+            }
+            Worksheet activa = ExcelHost.Aplicacion.Activa;
+            if (paginas.ContainsKey(activa) && visibles.Contains(activa))
+            {
+                TabPage pagina = paginas[activa];
+                foreach (var vieja in pagina.Controls.OfType<DataGridView>().ToList()) pagina.Controls.Remove(vieja);
+                pagina.Controls.Add(Cuadricula(activa));
+                pagina.Controls.SetChildIndex(pagina.Controls[pagina.Controls.Count - 1], 0);
+                pestanas.SelectedTab = pagina;
             }
             actualizando = false;
         }

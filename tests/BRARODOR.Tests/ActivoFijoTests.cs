@@ -7,15 +7,6 @@ namespace BRARODOR.Tests
     /// <summary>ACTIVO FIJO: sus hojas, LIMPIAR DATOS y CALCULAR DEP (trabajo 8).</summary>
     public class ActivoFijoTests
     {
-        static string[] Mensajes(System.Action accion, params object[] respuestas)
-        {
-            using (var usuario = new Usuario(respuestas))
-            {
-                accion();
-                return usuario.Mensajes.ToArray();
-            }
-        }
-
         static void Activos()
         {
             Celda("INICIO", "C3").Value = 2024.0;

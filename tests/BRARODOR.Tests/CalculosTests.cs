@@ -19,15 +19,6 @@ namespace BRARODOR.Tests
             Celda("INICIO", "B5").Value = regimen;
         }
 
-        static string[] Mensajes(System.Action accion, params object[] respuestas)
-        {
-            using (var usuario = new Usuario(respuestas))
-            {
-                accion();
-                return usuario.Mensajes.ToArray();
-            }
-        }
-
         static bool Combo(string hoja) { return Hoja(hoja).Controles[0].Visible; }
 
         [Fact]

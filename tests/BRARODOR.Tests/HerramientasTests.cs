@@ -15,15 +15,6 @@ namespace BRARODOR.Tests
                     Celda(hoja, columnas.Split(',')[c] + (f + 2)).Value = filas[f][c];
         }
 
-        static string[] Mensajes(System.Action accion, params object[] respuestas)
-        {
-            using (var usuario = new Usuario(respuestas))
-            {
-                accion();
-                return usuario.Mensajes.ToArray();
-            }
-        }
-
         [Fact]
         public void Carpetas_MuestraYActivaLaHojaEnA2()
         {

@@ -40,6 +40,16 @@ namespace BRARODOR.Tests
                 }
         }
 
+        /// <summary>Hace algo contestando los cuadros de diálogo; devuelve sus mensajes.</summary>
+        public static string[] Mensajes(Action accion, params object[] respuestas)
+        {
+            using (var usuario = new Usuario(respuestas))
+            {
+                accion();
+                return usuario.Mensajes.ToArray();
+            }
+        }
+
         public static T Control<T>(string nombre) where T : RibbonComponent { return (T)Controles().Single(c => c.Name == nombre); }
         public static void Pulsar(string boton) { Control<RibbonButton>(boton).Pulsar(); }
         public static void Elegir(string lista, string opcion) { Control<RibbonDropDown>(lista).Elegir(opcion); }
