@@ -7,17 +7,6 @@ namespace BRARODOR.Tests
 {
     public class ArchivosXmlTests
     {
-        public static string Dato(string archivo) { return Path.Combine(Carpeta, "Datos", archivo); }
-        /// <summary>Los archivos visor.xml y declaracion.pdf son guiones que hacen las veces del visor del
-        /// sistema: al abrirse dejan un archivo .abierto a su lado.</summary>
-        public static bool Abierto(string archivo)
-        {
-            for (int i = 0; i < 100 && !File.Exists(archivo + ".abierto"); i++) System.Threading.Thread.Sleep(50);
-            return File.Exists(archivo + ".abierto");
-        }
-
-        public static string[] Archivos(params string[] nombres) { return System.Array.ConvertAll(nombres, Dato); }
-
         static Usuario Importar(string hoja, params string[] archivos)
         {
             Ir(hoja, "A1");
@@ -131,25 +120,13 @@ namespace BRARODOR.Tests
             File.Delete(Dato("visor.xml.abierto"));
             Ir("CFDIE", "A2");
             Celda("CFDIE", "A2").Value = Dato("visor.xml");
-            using (var usuario = new Usuario())
-            {
-                PulsarBotonDe("dropDown1", "button2");
-                Assert.Empty(usuario.Mensajes);
-            }
+            Assert.Empty(Mensajes(() => PulsarBotonDe("dropDown1", "button2")));
             Assert.True(Abierto(Dato("visor.xml")));
 
             Ir("CFDIE", "A3");
-            using (var usuario = new Usuario(DialogResult.OK))
-            {
-                PulsarBotonDe("dropDown1", "button2");
-                Assert.Equal(new[] { "NO SE LOCALIZO EL ARCHIVO XML EN LA RUTA SELECCIONADA DE LA COLUMNA << A >> " }, usuario.Mensajes);
-            }
+            Assert.Equal(new[] { "NO SE LOCALIZO EL ARCHIVO XML EN LA RUTA SELECCIONADA DE LA COLUMNA << A >> " }, Mensajes(() => PulsarBotonDe("dropDown1", "button2"), DialogResult.OK));
             Ir("INICIO", "A2");
-            using (var usuario = new Usuario(DialogResult.OK))
-            {
-                PulsarBotonDe("dropDown1", "button2");
-                Assert.Equal(new[] { "OPCION NO APLICABLE EN ESTA HOJA" }, usuario.Mensajes);
-            }
+            Assert.Equal(new[] { "OPCION NO APLICABLE EN ESTA HOJA" }, Mensajes(() => PulsarBotonDe("dropDown1", "button2"), DialogResult.OK));
         }
     }
 }

@@ -80,10 +80,10 @@ namespace BRARODOR.Tests
             Elegir("dropDown7", "DYP");
             Assert.Equal("DYP", HojaActiva);
 
-            string pdf = ArchivosXmlTests.Dato("declaracion.pdf");
+            string pdf = Dato("declaracion.pdf");
             File.Delete(pdf + ".abierto");
             Mensajes(() => Elegir("dropDown7", "DEC PRESENTADAS(PDF)"), (object)new[] { pdf });
-            Assert.True(ArchivosXmlTests.Abierto(pdf));
+            Assert.True(Abierto(pdf));
         }
 
         [Fact]

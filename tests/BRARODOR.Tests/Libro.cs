@@ -20,6 +20,17 @@ namespace BRARODOR.Tests
 
         public static void Abrir() { ExcelHost.Abrir(Path.Combine(Carpeta, "BRARODOR.dll")); }
 
+        public static string Dato(string archivo) { return Path.Combine(Carpeta, "Datos", archivo); }
+        public static string[] Archivos(params string[] nombres) { return Array.ConvertAll(nombres, Dato); }
+
+        /// <summary>Los archivos visor.xml y declaracion.pdf son guiones que hacen las veces del visor del
+        /// sistema: al abrirse dejan un archivo .abierto a su lado.</summary>
+        public static bool Abierto(string archivo)
+        {
+            for (int i = 0; i < 100 && !File.Exists(archivo + ".abierto"); i++) System.Threading.Thread.Sleep(50);
+            return File.Exists(archivo + ".abierto");
+        }
+
         public static Excel.Worksheet Hoja(string nombre) { return ExcelHost.Aplicacion.Sheets[nombre]; }
         public static Excel.Range Celda(string hoja, string direccion) { return Hoja(hoja).Range[direccion]; }
         public static object Valor(string hoja, string direccion) { return Celda(hoja, direccion).Value; }
