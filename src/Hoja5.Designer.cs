@@ -20,5 +20,14 @@ namespace BRARODOR
             Globals.Hoja5 = this;
             global::System.Windows.Forms.Application.EnableVisualStyles();
         }
+
+        [global::System.Diagnostics.DebuggerNonUserCode]
+        [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        protected override void FinishInitialization()
+        {
+            this.InternalStartup();
+            this.OnStartup();
+        }
     }
 }

@@ -159,7 +159,7 @@ namespace SustitutoExcel
 
         DataGridView Cuadricula(Worksheet hoja)
         {
-            int filas = Math.Max(hoja.UltimaFila() + 10, 40), columnas = Math.Max(hoja.UltimaColumna() + 3, 12);
+            int filas = Math.Max(hoja.UltimaFila() + 100, 100), columnas = Math.Max(hoja.UltimaColumna() + 3, 52);
             var rejilla = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, ColumnCount = columnas, RowCount = filas };
             for (int c = 1; c <= columnas; c++) rejilla.Columns[c - 1].HeaderText = Area.Letras(c);
             foreach (var celda in hoja.Celdas)

@@ -89,13 +89,14 @@ namespace BRARODOR.Tests
         public void UnaSegundaImportacionSeAgregaDebajoDeLaPrimera()
         {
             Abrir();
-            Importar("CFDIE", "emitida40a.xml", "emitida40b.xml");
-            Importar("CFDIE", "emitida33.xml");
+            Importar("CFDIR", "emitida40a.xml", "emitida40b.xml");
+            Importar("CFDIR", "emitida33.xml");
 
-            Assert.Equal("101", Valor("CFDIE", "C2"));
-            Assert.Equal("102", Valor("CFDIE", "C3"));
-            Assert.Equal("55", Valor("CFDIE", "C4"));
-            Assert.Equal("=SI(H4=\"PUE\",K4,0)", Formula("CFDIE", "L4"));
+            Assert.Equal("RFC-E", Valor("CFDIR", "D1"));
+            Assert.Equal("101", Valor("CFDIR", "C2"));
+            Assert.Equal("102", Valor("CFDIR", "C3"));
+            Assert.Equal("55", Valor("CFDIR", "C4"));
+            Assert.Equal("=SI(H4=\"PUE\",K4,0)", Formula("CFDIR", "L4"));
         }
 
         [Fact]

@@ -144,6 +144,8 @@ namespace BRARODOR.Tests
         public void PeriodoMonitor_CalculaEneroDeRscEnElMonitor()
         {
             Inicio(Rsc);
+            Elegir("dropDown7", "MONITOR");
+            Assert.True(Combo("MONITOR"));
             Celda("MONITOR", "D7").Value = 9.0;
             ElegirPeriodo("MONITOR", "cbMonitor", "1");
             Assert.Equal("=C15", Formula("RSC", "C16"));

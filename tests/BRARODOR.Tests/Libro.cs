@@ -18,6 +18,10 @@ namespace BRARODOR.Tests
     {
         public static readonly string Carpeta = AppDomain.CurrentDomain.BaseDirectory;
 
+        /// <summary>El cuadro de abrir archivo de Mono se cuelga si la carpeta que recuerda ya no existe:
+        /// se olvida antes de la primera prueba.</summary>
+        static Libro() { File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config")); }
+
         public static void Abrir() { ExcelHost.Abrir(Path.Combine(Carpeta, "BRARODOR.dll")); }
 
         public static string Dato(string archivo) { return Path.Combine(Carpeta, "Datos", archivo); }

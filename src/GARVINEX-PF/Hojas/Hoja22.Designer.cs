@@ -128,7 +128,6 @@ namespace BRARODOR
             this.cbMonitor.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "1-12", "0-12" });
             this.cbMonitor.Name = "cbMonitor";
             this.cbMonitor.Text = "PERIODO";
-            this.cbMonitor.Visible = false;
             this.cbMonitor.BindingContext = this.BindingContext;
         }
 
