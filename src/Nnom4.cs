@@ -91,11 +91,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "002"
                 select x.Attribute("ImporteGravado").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -120,11 +121,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "002"
                 select x.Attribute("ImporteExento").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -149,11 +151,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "003"
                 select x.Attribute("ImporteGravado").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -178,11 +181,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "003"
                 select x.Attribute("ImporteExento").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -207,11 +211,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "021"
                 select x.Attribute("ImporteGravado").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -236,11 +241,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "021"
                 select x.Attribute("ImporteExento").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -266,11 +272,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "023"
                 select x.Attribute("ImporteGravado").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -295,11 +302,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "023"
                 select x.Attribute("ImporteExento").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -324,11 +332,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "028"
                 select x.Attribute("ImporteGravado").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -353,11 +362,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "028"
                 select x.Attribute("ImporteExento").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -382,11 +392,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "029"
                 select x.Attribute("ImporteGravado").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -409,11 +420,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "029"
                 select x.Attribute("ImporteExento").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -436,11 +448,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "046"
                 select x.Attribute("ImporteGravado").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -463,11 +476,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "046"
                 select x.Attribute("ImporteExento").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -490,11 +504,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "050"
                 select x.Attribute("ImporteGravado").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -517,11 +532,12 @@ namespace BRARODOR
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "050"
                 select x.Attribute("ImporteExento").Value;
+                double suma = 0;
                 foreach (var item in ste)
                 {
-                    return Convert.ToDouble(item);
+                    suma += Convert.ToDouble(item);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {

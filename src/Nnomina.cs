@@ -95,13 +95,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper002)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch(Exception )
             {
@@ -126,13 +127,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper002)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -156,13 +158,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper003)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -186,13 +189,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper003)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -216,13 +220,14 @@ namespace BRARODOR
                  .Select(x => x.Attribute("ImporteGravado").Value)
                  .ToList();
 
+                 double suma = 0;
                  foreach (string cadena in nfper021)
                  {
 
                      double importedub = Convert.ToDouble(cadena);
-                     return importedub;
+                     suma += importedub;
                  }
-                 return 0;
+                 return suma;
             }
             catch (Exception)
             {
@@ -246,13 +251,14 @@ namespace BRARODOR
                  .Select(x => x.Attribute("ImporteExento").Value)
                  .ToList();
 
+                 double suma = 0;
                  foreach (string cadena in nfper021)
                  {
 
                      double importedub = Convert.ToDouble(cadena);
-                     return importedub;
+                     suma += importedub;
                  }
-                 return 0;
+                 return suma;
             }
             catch (Exception)
             {
@@ -276,13 +282,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper023)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -306,13 +313,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper023)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -336,13 +344,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper028)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -366,13 +375,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper028)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -396,13 +406,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper029)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -426,13 +437,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper029)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -456,13 +468,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper046)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -486,13 +499,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper046)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -516,13 +530,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper050)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -546,13 +561,14 @@ namespace BRARODOR
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
 
+                double suma = 0;
                 foreach (string cadena in nfper050)
                 {
 
                     double importedub = Convert.ToDouble(cadena);
-                    return importedub;
+                    suma += importedub;
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {

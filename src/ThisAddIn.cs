@@ -14,7 +14,7 @@ namespace BRARODOR
         {
             Excel.Worksheet hoja = Globals.ThisWorkbook.Application.ActiveSheet;
             string str1 = hoja.Name.ToString();
-            string str2 = hoja.Application.ActiveCell.Value;
+            string str2 = Convert.ToString(hoja.Application.ActiveCell.Value);
 
             if (str1 == "CFDIE" || str1 == "CFDIR" || str1 == "CFDIC" || str1 == "CFDIN")
             {

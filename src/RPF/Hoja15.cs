@@ -65,6 +65,7 @@ namespace BRARODOR
             }
             catch
             {
+                this.Protect(4954);
                 MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }

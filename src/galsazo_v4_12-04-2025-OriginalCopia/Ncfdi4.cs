@@ -270,11 +270,12 @@ namespace BRARODOR
                                              where (string)x.Attribute("Impuesto") == "003"
                                              select x.Attribute("Importe").Value;
 
+                double suma = 0;
                 foreach (string TRASLAS in TRASLA)
                 {
-                    return Convert.ToDouble(TRASLAS);
+                    suma += Convert.ToDouble(TRASLAS);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -524,11 +525,12 @@ namespace BRARODOR
                                              && (string)x.Attribute("Impuesto") == "002"
                                              select x.Attribute("Base").Value;
 
+                double suma = 0;
                 foreach (string TRASLAS in TRASLA)
                 {
-                    return Convert.ToDouble(TRASLAS);
+                    suma += Convert.ToDouble(TRASLAS);
                 }
-                return 0;
+                return suma;
             }
             catch (Exception)
             {
@@ -561,7 +563,7 @@ namespace BRARODOR
                 XNamespace f = "http://www.sat.gob.mx/cfd/4";
                 XDocument xDoc = XDocument.Load(ruta);
                 IEnumerable<string> TRASLA = from x in xDoc.Elements(f + "Comprobante").Elements(f + "Conceptos").Elements(f + "Concepto").Elements(f + "Impuestos").Elements(f + "Traslados").Elements(f + "Traslado")
-                                             where (string)x.Attribute("TasaOCuota") == "EXENTO"
+                                             where (string)x.Attribute("TipoFactor") == "Exento"
                                              && (string)x.Attribute("Impuesto") == "002"
                                              select x.Attribute("Base").Value;
 

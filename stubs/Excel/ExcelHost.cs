@@ -149,10 +149,11 @@ namespace SustitutoExcel
             if (paginas.ContainsKey(activa) && visibles.Contains(activa))
             {
                 TabPage pagina = paginas[activa];
-                foreach (var vieja in pagina.Controls.OfType<DataGridView>().ToList()) pagina.Controls.Remove(vieja);
+                foreach (var vieja in pagina.Controls.OfType<DataGridView>().ToList()) vieja.Dispose();
                 pagina.Controls.Add(Cuadricula(activa));
                 pagina.Controls.SetChildIndex(pagina.Controls[pagina.Controls.Count - 1], 0);
                 pestanas.SelectedTab = pagina;
+                pagina.Controls[0].Focus(); // el teclado va a la cuadrícula nueva, no a la que se quitó
             }
             actualizando = false;
         }

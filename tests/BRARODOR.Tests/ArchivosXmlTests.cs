@@ -34,6 +34,7 @@ namespace BRARODOR.Tests
             Assert.Equal("MOPR800101AB1", Valor("CFDIE", "D3"));
             Assert.Equal(740.0, Valor("CFDIE", "K3"));
             Assert.Equal("=(500*N3)*J3", Formula("CFDIE", "V3"));
+            Assert.Equal("=(100*N3)*J3", Formula("CFDIE", "T3"));
             Assert.Equal("22222222-2222-4222-8222-222222222222", Valor("CFDIE", "AC3"));
             Assert.Null(Valor("CFDIE", "A4"));
             Assert.True(Hoja("CFDIE").ProtectContents);
@@ -51,12 +52,14 @@ namespace BRARODOR.Tests
             Assert.Equal("N-3", Valor("CFDIN", "F2"));
             Assert.Equal("PEPJ8001019Q8", Valor("CFDIN", "H2"));
             Assert.Equal(9000.0, Valor("CFDIN", "M2"));
+            Assert.Equal(1000.0, Valor("CFDIN", "P2"));
             Assert.Equal(1200.0, Valor("CFDIN", "AF2"));
             Assert.Equal("EKU9003173C9", Valor("CFDIN", "AN2"));
             Assert.Equal("3.3", Valor("CFDIN", "AO2"));
             Assert.Equal("=FECHA(IZQUIERDA(D2,4),EXTRAE(D2,6,2),EXTRAE(D2,9,2))", Formula("CFDIN", "AQ2"));
             Assert.Equal("44444444-4444-4444-8444-444444444444", Valor("CFDIN", "B3"));
             Assert.Equal("4.0", Valor("CFDIN", "AO3"));
+            Assert.Equal(1000.0, Valor("CFDIN", "P3"));
             Assert.Null(Valor("CFDIN", "A4"));
         }
 
@@ -125,6 +128,9 @@ namespace BRARODOR.Tests
             Assert.True(Abierto(Dato("visor.xml")));
 
             Ir("CFDIE", "A3");
+            Assert.Equal(new[] { "NO SE LOCALIZO EL ARCHIVO XML EN LA RUTA SELECCIONADA DE LA COLUMNA << A >> " }, Mensajes(() => PulsarBotonDe("dropDown1", "button2"), DialogResult.OK));
+            Celda("CFDIE", "A4").Value = 45300.0;
+            Ir("CFDIE", "A4");
             Assert.Equal(new[] { "NO SE LOCALIZO EL ARCHIVO XML EN LA RUTA SELECCIONADA DE LA COLUMNA << A >> " }, Mensajes(() => PulsarBotonDe("dropDown1", "button2"), DialogResult.OK));
             Ir("INICIO", "A2");
             Assert.Equal(new[] { "OPCION NO APLICABLE EN ESTA HOJA" }, Mensajes(() => PulsarBotonDe("dropDown1", "button2"), DialogResult.OK));

@@ -151,6 +151,10 @@ namespace BRARODOR.Tests
             Assert.Equal("=C15", Formula("RSC", "C16"));
             Assert.Null(Valor("MONITOR", "D7"));
             Assert.True(Hoja("MONITOR").ProtectContents);
+
+            Celda("INICIO", "B5").Value = 1.0;
+            Assert.Equal(new[] { "NO SE HA DEFINIDO EL EJERCICIO DE CALCULO" }, Mensajes(() => ElegirPeriodo("MONITOR", "cbMonitor", "2"), DialogResult.OK));
+            Assert.True(Hoja("MONITOR").ProtectContents);
         }
 
         [Fact]
@@ -163,11 +167,12 @@ namespace BRARODOR.Tests
                 Celda(hoja, "A3").Value = "CLIENTE DOS";
                 Celda(hoja, "AA1").Value = 1.0;
                 Celda(hoja, "AB1").Value = 2.0;
-                Ir(hoja, "AD20");
+                Ir(hoja, "A3");
                 Pulsar("button3");
             }
             Assert.Equal("=BUSCARX($A2,CFDIE!$E$2:$E$5000,CFDIE!$AC$2:$AC$5000,0,0,1)", Formula("COBROS", "D2"));
             Assert.Equal("=SI.ERROR(B3/D3,0)", Formula("COBROS", "F3"));
+            Assert.Equal("CLIENTE DOS", Valor("COBROS", "A3"));
             Assert.Equal("=BUSCARX($A3,CFDIE!$E$2:$E$5000,CFDIE!$D$2:$D$5000,0,0,1)", Formula("COBROS", "T3"));
             Assert.Equal("", Formula("COBROS", "D4"));
             Assert.Equal("=BUSCARX($A3,CFDIR!$E$2:$E$5000,CFDIR!$P$2:$P$5000,0,0,1)*F3", Formula("PAGOS", "J3"));

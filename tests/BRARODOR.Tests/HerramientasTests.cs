@@ -122,6 +122,9 @@ namespace BRARODOR.Tests
 
             Assert.Equal("OPCION CANCELADA POR EL USUARIO", Mensajes(() => Elegir("dropDown8", "FILA"), DialogResult.No, DialogResult.OK)[1]);
             Assert.Equal("c", Valor("CFDIR", "A3"));
+            Assert.True(Hoja("CFDIR").ProtectContents);
+            Elegir("dropDown8", "SELECT");
+            Assert.True(Hoja("CFDIR").ProtectContents);
 
             Mensajes(() => Elegir("dropDown8", "HOJA"), DialogResult.Yes);
             Assert.Null(Valor("CFDIR", "A2"));
@@ -129,6 +132,7 @@ namespace BRARODOR.Tests
             Ir("RSC", "A2");
             Assert.Equal(new[] { "OPCION NO APLICABLE EN ESTA HOJA" }, Mensajes(() => Elegir("dropDown8", "FILA"), DialogResult.OK));
             Assert.Equal("CALCULO DEL IMPUESTO SOBRE LA RENTA DEL MES", Valor("RSC", "B1"));
+            Assert.True(Hoja("RSC").ProtectContents);
         }
 
         [Fact]

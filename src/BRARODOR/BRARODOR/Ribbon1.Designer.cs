@@ -49,7 +49,6 @@ namespace BRARODOR
                                 ws.Range["R" + r1 + ":R" + r2].FormulaLocal = "=BUSCARX($A" + r1 + ",CFDIE!$E$2:$E$5000,CFDIE!$AI$2:$AI$5000,0,0,1)*F" + r1 + "";
                                 ws.Range["S" + r1 + ":S" + r2].FormulaLocal = "=BUSCARX($A" + r1 + ",CFDIE!$E$2:$E$5000,CFDIE!$AJ$2:$AJ$5000,0,0,1)";
                                 ws.Range["T" + r1 + ":T" + r2].FormulaLocal = "=BUSCARX($A" + r1 + ",CFDIE!$E$2:$E$5000,CFDIE!$D$2:$D$5000,0,0,1)";
-                                ws.Application.ActiveCell.EntireRow.ClearContents();
                             }
                         }
 
@@ -78,7 +77,6 @@ namespace BRARODOR
                             ws.Range["R" + r1 + ":R" + r2].FormulaLocal = "=BUSCARX($A" + r1 + ",CFDIR!$E$2:$E$5000,CFDIR!$AI$2:$AI$5000,0,0,1)*F" + r1 + "";
                             ws.Range["S" + r1 + ":S" + r2].FormulaLocal = "=BUSCARX($A" + r1 + ",CFDIR!$E$2:$E$5000,CFDIR!$AJ$2:$AJ$5000,0,0,1)";
                             ws.Range["T" + r1 + ":T" + r2].FormulaLocal = "=BUSCARX($A" + r1 + ",CFDIR!$E$2:$E$5000,CFDIR!$D$2:$D$5000,0,0,1)";
-                            ws.Application.ActiveCell.EntireRow.ClearContents();
                         }
                     }
                 }

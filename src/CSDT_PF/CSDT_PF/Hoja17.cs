@@ -180,6 +180,7 @@ namespace BRARODOR
                 }
                 catch
                 {
+                    this.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }
@@ -198,6 +199,7 @@ namespace BRARODOR
                 }
                 catch
                 {
+                    this.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }
@@ -216,6 +218,7 @@ namespace BRARODOR
                 }
                 catch
                 {
+                    this.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }
@@ -234,6 +237,7 @@ namespace BRARODOR
                 }
                 catch
                 {
+                    this.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }
@@ -252,6 +256,7 @@ namespace BRARODOR
                 }
                 catch
                 {
+                    this.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }
@@ -270,6 +275,7 @@ namespace BRARODOR
                 }
                 catch
                 {
+                    this.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }
@@ -288,6 +294,7 @@ namespace BRARODOR
                 }
                 catch
                 {
+                    this.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }
@@ -306,6 +313,7 @@ namespace BRARODOR
                 }
                 catch
                 {
+                    this.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }
@@ -324,6 +332,7 @@ namespace BRARODOR
                 }
                 catch
                 {
+                    this.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }
@@ -342,6 +351,7 @@ namespace BRARODOR
                 }
                 catch
                 {
+                    this.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }
@@ -360,6 +370,7 @@ namespace BRARODOR
                 }
                 catch
                 {
+                    this.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }
@@ -378,6 +389,7 @@ namespace BRARODOR
                 }
                 catch
                 {
+                    this.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }
@@ -406,6 +418,7 @@ namespace BRARODOR
                 }
                 catch
                 {
+                    this.Protect(4954);
                     System.Windows.Forms.MessageBox.Show("NO SE HA DEFINIDO EL EJERCICIO DE CALCULO", "AVISO DEL PROGRAMA", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }

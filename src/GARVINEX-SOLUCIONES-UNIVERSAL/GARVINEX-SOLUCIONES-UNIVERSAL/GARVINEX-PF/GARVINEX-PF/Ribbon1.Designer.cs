@@ -8,7 +8,6 @@ namespace BRARODOR
         {
             Microsoft.Office.Interop.Excel.Worksheet wk = Globals.ThisWorkbook.Application.ActiveSheet;
             string opcion = dropDown8.SelectedItem.Label;
-            wk.Unprotect(4954);
             if (wk.Name == "CFDIE" || wk.Name == "CFDIR" || wk.Name == "CFDIN" || wk.Name == "CFDIC" || wk.Name == "COBROS" || wk.Name == "PAGOS")
             {           
                 if(opcion == "SELECT")
