@@ -9,7 +9,7 @@ namespace BRARODOR
         {
             this.Unprotect(4954);
             cbRPF.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
-            //TARIFA DEL EJERCICIO (Z1), LA LEEN LAS FORMULAS DE Aux18
+            //TARIFA DEL EJERCICIO (Z1), LA LEEN LAS FORMULAS DE Aux15
             this.Range["Z1"].FormulaLocal = "=\"T\"& BUSCARX(INICIO!C3,Z2:Z6,AA2:AA6,0,0,1)&\"!\"";
             this.Range["Z2"].Value = "2024";
             this.Range["Z3"].Value = "2023";
@@ -51,7 +51,7 @@ namespace BRARODOR
             try
             {
                 this.Unprotect(4954);// para desproteger hoja y editar en otra seccion
-                Aux18 l = new Aux18();
+                Aux15 l = new Aux15();
                 Action[] meses = { l.CC, l.CD, l.CE, l.CF, l.CG, l.CH, l.CI, l.CJ, l.CK, l.CL, l.CM, l.CN };
                 if (repo == "1-12")
                 {

@@ -212,8 +212,8 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = @"http://www.sat.gob.mx/cfd/3";
-                var XMLork = XDocument.Load(ruta);
-                var Ival16 = from x in XMLork.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
+                var xDoc = XDocument.Load(ruta);
+                var Ival16 = from x in xDoc.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
                              where (string)x.Attribute("TasaOCuota") == "0.160000" || (string)x.Attribute("TasaOCuota") == "0.080000"
                              select Convert.ToDouble(x.Attribute("Importe").Value);
                 var Iva16 = Ival16.Sum();
@@ -231,8 +231,8 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = @"http://www.sat.gob.mx/cfd/3";
-                var XMLork = XDocument.Load(ruta);
-                var Ival8 = from x in XMLork.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
+                var xDoc = XDocument.Load(ruta);
+                var Ival8 = from x in xDoc.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
                             where (string)x.Attribute("TasaOCuota") == "0.080000"
                             select Convert.ToDouble(x.Attribute("Importe").Value);
                 var Iva8 = Ival8.Sum();
@@ -250,8 +250,8 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = @"http://www.sat.gob.mx/cfd/3";
-                var XMLork = XDocument.Load(ruta);
-                var Ieps = from x in XMLork.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
+                var xDoc = XDocument.Load(ruta);
+                var Ieps = from x in xDoc.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
                            where (string)x.Attribute("Impuesto") == "003"
                            select Convert.ToDouble(x.Attribute("Importe").Value);
                 var Ieps1 = Ieps.Sum();
@@ -269,8 +269,8 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = @"http://www.sat.gob.mx/cfd/3";
-                var XMLork = XDocument.Load(ruta);
-                var Ttras1 = from x in XMLork.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos")
+                var xDoc = XDocument.Load(ruta);
+                var Ttras1 = from x in xDoc.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos")
                              select x.Attribute("TotalImpuestosTrasladados").Value;
                 foreach (var Ttras in Ttras1)
                 {
@@ -293,8 +293,8 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = @"http://www.sat.gob.mx/cfd/3";
-                var XMLork = XDocument.Load(ruta);
-                var RIsr = from x in XMLork.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos").Elements(cfdi + "Retenciones").Elements(cfdi + "Retencion")
+                var xDoc = XDocument.Load(ruta);
+                var RIsr = from x in xDoc.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos").Elements(cfdi + "Retenciones").Elements(cfdi + "Retencion")
                            where (string)x.Attribute("Impuesto") == "001"
                            select x.Attribute("Importe").Value;
 
@@ -319,8 +319,8 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = @"http://www.sat.gob.mx/cfd/3";
-                var XMLork = XDocument.Load(ruta);
-                var RIva = from x in XMLork.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos").Elements(cfdi + "Retenciones").Elements(cfdi + "Retencion")
+                var xDoc = XDocument.Load(ruta);
+                var RIva = from x in xDoc.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos").Elements(cfdi + "Retenciones").Elements(cfdi + "Retencion")
                            where (string)x.Attribute("Impuesto") == "002"
                            select x.Attribute("Importe").Value;
                 foreach (var Iva in RIva)
@@ -343,8 +343,8 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = @"http://www.sat.gob.mx/cfd/3";
-                var XMLork = XDocument.Load(ruta);
-                var Tret = from x in XMLork.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos")
+                var xDoc = XDocument.Load(ruta);
+                var Tret = from x in xDoc.Elements(cfdi + "Comprobante").Elements(cfdi + "Impuestos")
                            select x.Attribute("TotalImpuestosRetenidos").Value;
                 foreach (var Total in Tret)
                 {
@@ -487,8 +487,8 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = @"http://www.sat.gob.mx/cfd/3";
-                var XMLork = XDocument.Load(ruta);
-                var Bt16 = from x in XMLork.Elements(cfdi + "Comprobante").Elements(cfdi + "Conceptos").Elements(cfdi + "Concepto").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
+                var xDoc = XDocument.Load(ruta);
+                var Bt16 = from x in xDoc.Elements(cfdi + "Comprobante").Elements(cfdi + "Conceptos").Elements(cfdi + "Concepto").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
                            where (string)x.Attribute("TasaOCuota") == "0.160000"
                            select Convert.ToDouble(x.Attribute("Base").Value);
                 var Sbt16 = Bt16.Sum();
@@ -506,8 +506,8 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = @"http://www.sat.gob.mx/cfd/3";
-                var XMLork = XDocument.Load(ruta);
-                var Bt8 = from x in XMLork.Elements(cfdi + "Comprobante").Elements(cfdi + "Conceptos").Elements(cfdi + "Concepto").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
+                var xDoc = XDocument.Load(ruta);
+                var Bt8 = from x in xDoc.Elements(cfdi + "Comprobante").Elements(cfdi + "Conceptos").Elements(cfdi + "Concepto").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
                           where (string)x.Attribute("TasaOCuota") == "0.080000"
                           select Convert.ToDouble(x.Attribute("Base").Value);
                 var Sbt8 = Bt8.Sum();
@@ -525,8 +525,8 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = @"http://www.sat.gob.mx/cfd/3";
-                var XMLork = XDocument.Load(ruta);
-                var Bt0 = from x in XMLork.Elements(cfdi + "Comprobante").Elements(cfdi + "Conceptos").Elements(cfdi + "Concepto").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
+                var xDoc = XDocument.Load(ruta);
+                var Bt0 = from x in xDoc.Elements(cfdi + "Comprobante").Elements(cfdi + "Conceptos").Elements(cfdi + "Concepto").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
                           where (string)x.Attribute("TasaOCuota") == "0.000000"
                           select Convert.ToDouble(x.Attribute("Base").Value);
                 var Sbt0 = Bt0.Sum();
@@ -544,8 +544,8 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = @"http://www.sat.gob.mx/cfd/3";
-                var XMLork = XDocument.Load(ruta);
-                var ExentoM = from x in XMLork.Elements(cfdi + "Comprobante").Elements(cfdi + "Conceptos").Elements(cfdi + "Concepto").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
+                var xDoc = XDocument.Load(ruta);
+                var ExentoM = from x in xDoc.Elements(cfdi + "Comprobante").Elements(cfdi + "Conceptos").Elements(cfdi + "Concepto").Elements(cfdi + "Impuestos").Elements(cfdi + "Traslados").Elements(cfdi + "Traslado")
                               where (string)x.Attribute("TipoFactor") == "Exento"
                               select Convert.ToDouble(x.Attribute("Base").Value);
                 var ExentoN = ExentoM.Sum();

@@ -13,14 +13,14 @@ namespace BRARODOR
             XNamespace ns = "http://www.sat.gob.mx/cfd/4";
             XNamespace nms = "http://www.sat.gob.mx/nomina12";
             XDocument xml = XDocument.Load(ruta);
-            var ste =
+            var importes =
             from x in xml.Elements(ns + "Comprobante")
             .Elements(ns + "Complemento")
             .Elements(nms + "Nomina")
             .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
             where (string)x.Attribute("TipoPercepcion") == "001"
             select Convert.ToDouble(x.Attribute("ImporteGravado").Value);
-            var above = ste.Sum();
+            var above = importes.Sum();
             
             return above;
 
@@ -33,14 +33,14 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "001"
                 select Convert.ToDouble(x.Attribute("ImporteGravado").Value);
-                double above = ste.Sum();
+                double above = importes.Sum();
                 return above;
             }
             catch (Exception)
@@ -60,14 +60,14 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Percepciones").Elements(nms + "Percepcion")
                 where (string)x.Attribute("TipoPercepcion") == "001"
                 select Convert.ToDouble(x.Attribute("ImporteExento").Value);
-                double above = ste.Sum();
+                double above = importes.Sum();
                 return above;
             }
             catch (Exception)
@@ -84,7 +84,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -92,7 +92,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "002"
                 select x.Attribute("ImporteGravado").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -114,7 +114,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -122,7 +122,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "002"
                 select x.Attribute("ImporteExento").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -144,7 +144,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -152,7 +152,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "003"
                 select x.Attribute("ImporteGravado").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -174,7 +174,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -182,7 +182,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "003"
                 select x.Attribute("ImporteExento").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -204,7 +204,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -212,7 +212,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "021"
                 select x.Attribute("ImporteGravado").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -234,7 +234,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -242,7 +242,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "021"
                 select x.Attribute("ImporteExento").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -265,7 +265,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -273,7 +273,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "023"
                 select x.Attribute("ImporteGravado").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -295,7 +295,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -303,7 +303,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "023"
                 select x.Attribute("ImporteExento").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -325,7 +325,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -333,7 +333,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "028"
                 select x.Attribute("ImporteGravado").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -355,7 +355,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -363,7 +363,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "028"
                 select x.Attribute("ImporteExento").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -385,7 +385,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -393,7 +393,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "029"
                 select x.Attribute("ImporteGravado").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -413,7 +413,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -421,7 +421,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "029"
                 select x.Attribute("ImporteExento").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -441,7 +441,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -449,7 +449,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "046"
                 select x.Attribute("ImporteGravado").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -469,7 +469,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -477,7 +477,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "046"
                 select x.Attribute("ImporteExento").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -497,7 +497,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -505,7 +505,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "050"
                 select x.Attribute("ImporteGravado").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -525,7 +525,7 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
@@ -533,7 +533,7 @@ namespace BRARODOR
                 where (string)x.Attribute("TipoPercepcion") == "050"
                 select x.Attribute("ImporteExento").Value;
                 double suma = 0;
-                foreach (var item in ste)
+                foreach (var item in importes)
                 {
                     suma += Convert.ToDouble(item);
                 }
@@ -553,14 +553,14 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
                 where (string)x.Attribute("TipoDeduccion") == "002"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
-                var above = ste.Sum();
+                var above = importes.Sum();
                 return above;
             }
             catch (Exception)
@@ -580,14 +580,14 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
                 where (string)x.Attribute("TipoDeduccion").Value == "001"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
-                var above = ste.Sum();
+                var above = importes.Sum();
                 return above;
             }
             catch (Exception)
@@ -606,14 +606,14 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
                 where (string)x.Attribute("TipoDeduccion").Value == "007"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
-                var above = ste.Sum();
+                var above = importes.Sum();
                 return above;
             }
             catch (Exception)
@@ -633,14 +633,14 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
                 where (string)x.Attribute("TipoDeduccion").Value == "011"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
-                var above = ste.Sum();
+                var above = importes.Sum();
                 return above;
             }
             catch (Exception)
@@ -660,14 +660,14 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
                 where (string)x.Attribute("TipoDeduccion").Value == "010"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
-                var above = ste.Sum();
+                var above = importes.Sum();
                 return above;
             }
             catch (Exception)
@@ -686,14 +686,14 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
                 where (string)x.Attribute("TipoDeduccion").Value == "009"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
-                var above = ste.Sum();
+                var above = importes.Sum();
                 return above;
             }
             catch (Exception)
@@ -712,14 +712,14 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
                 where (string)x.Attribute("TipoDeduccion").Value == "004"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
-                var above = ste.Sum();
+                var above = importes.Sum();
                 return above;
             }
             catch (Exception)
@@ -737,14 +737,14 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "OtrosPagos").Elements(nms + "OtroPago")
                 where (string)x.Attribute("TipoOtroPago").Value == "002"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
-                var above = ste.FirstOrDefault();
+                var above = importes.FirstOrDefault();
                 return above;
             }
             catch (Exception)
@@ -764,14 +764,14 @@ namespace BRARODOR
                 XNamespace ns = "http://www.sat.gob.mx/cfd/4";
                 XNamespace nms = "http://www.sat.gob.mx/nomina12";
                 XDocument xml = XDocument.Load(ruta);
-                var ste =
+                var importes =
                 from x in xml.Elements(ns + "Comprobante")
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
                 where (string)x.Attribute("TipoDeduccion").Value == "099"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
-                var above = ste.FirstOrDefault();
+                var above = importes.FirstOrDefault();
                 return above;
             }
             catch (Exception)

@@ -13,17 +13,17 @@ namespace BRARODOR
         public Double Nprueba(String ruta)
         {
             XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-            XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+            XNamespace nomina = "http://www.sat.gob.mx/nomina12";
             XDocument doc = XDocument.Load(ruta);
-            var nfpercii = doc.Elements(cfdi + "Comprobante")
+            var percepciones = doc.Elements(cfdi + "Comprobante")
                            .Elements(cfdi + "Complemento")
-                           .Elements(nommm + "Nomina")
-                           .Elements(nommm + "Percepciones")
-                           .Elements(nommm + "Percepcion")
+                           .Elements(nomina + "Nomina")
+                           .Elements(nomina + "Percepciones")
+                           .Elements(nomina + "Percepcion")
             .Where(x => (string)x.Attribute("TipoPercepcion") == "001")
             .Select(x => Convert.ToDouble(x.Attribute("ImporteGravado").Value))
             .ToList();
-            return nfpercii.Sum();
+            return percepciones.Sum();
         }
         //PRUEBAS DEV
 
@@ -33,23 +33,23 @@ namespace BRARODOR
 
             try{
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
-                var nfpercii = doc.Elements(cfdi + "Comprobante")
+                var percepciones = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "001")
                 .Select(x => Convert.ToDouble(x.Attribute("ImporteGravado").Value))
                 .ToList();
-                double nfpercii0=nfpercii.Sum();
-                return nfpercii0;
+                double suma=percepciones.Sum();
+                return suma;
             }
             catch (Exception)
             {
-                double nfpercii0 = 0;
-                return nfpercii0;
+                double suma = 0;
+                return suma;
             }
 
         }
@@ -59,23 +59,23 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
-                var nfpercii = doc.Elements(cfdi + "Comprobante")
+                var percepciones = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "001")
                 .Select(x => Convert.ToDouble(x.Attribute("ImporteExento").Value))
                 .ToList();
-                double nfpercii0 = nfpercii.Sum();
-                return nfpercii0;
+                double suma = percepciones.Sum();
+                return suma;
             }
             catch (Exception)
             {
-                double nfpercii0 = 0;
-                return nfpercii0;
+                double suma = 0;
+                return suma;
             }
         }
 
@@ -84,13 +84,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper002 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "002")
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
@@ -116,13 +116,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper002 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "002")
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
@@ -147,13 +147,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper003 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "003")
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
@@ -178,13 +178,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper003 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "003")
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
@@ -209,13 +209,13 @@ namespace BRARODOR
             try
             {
                XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                 XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                 XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                  XDocument doc = XDocument.Load(ruta);
                  var nfper021 = doc.Elements(cfdi + "Comprobante")
                                 .Elements(cfdi + "Complemento")
-                                .Elements(nommm + "Nomina")
-                                .Elements(nommm + "Percepciones")
-                                .Elements(nommm + "Percepcion")
+                                .Elements(nomina + "Nomina")
+                                .Elements(nomina + "Percepciones")
+                                .Elements(nomina + "Percepcion")
                  .Where(x => (string)x.Attribute("TipoPercepcion") == "021")
                  .Select(x => x.Attribute("ImporteGravado").Value)
                  .ToList();
@@ -240,13 +240,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                 XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                 XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                  XDocument doc = XDocument.Load(ruta);
                  var nfper021 = doc.Elements(cfdi + "Comprobante")
                                 .Elements(cfdi + "Complemento")
-                                .Elements(nommm + "Nomina")
-                                .Elements(nommm + "Percepciones")
-                                .Elements(nommm + "Percepcion")
+                                .Elements(nomina + "Nomina")
+                                .Elements(nomina + "Percepciones")
+                                .Elements(nomina + "Percepcion")
                  .Where(x => (string)x.Attribute("TipoPercepcion") == "021")
                  .Select(x => x.Attribute("ImporteExento").Value)
                  .ToList();
@@ -271,13 +271,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper023 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "023")
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
@@ -302,13 +302,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper023 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "023")
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
@@ -333,13 +333,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper028 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "028")
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
@@ -364,13 +364,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper028 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "028")
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
@@ -395,13 +395,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper029 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "029")
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
@@ -426,13 +426,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper029 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "029")
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
@@ -457,13 +457,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper046 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "046")
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
@@ -488,13 +488,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper046 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "046")
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
@@ -519,13 +519,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper050 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "050")
                 .Select(x => x.Attribute("ImporteGravado").Value)
                 .ToList();
@@ -550,13 +550,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var nfper050 = doc.Elements(cfdi + "Comprobante")
                                .Elements(cfdi + "Complemento")
-                               .Elements(nommm + "Nomina")
-                               .Elements(nommm + "Percepciones")
-                               .Elements(nommm + "Percepcion")
+                               .Elements(nomina + "Nomina")
+                               .Elements(nomina + "Percepciones")
+                               .Elements(nomina + "Percepcion")
                 .Where(x => (string)x.Attribute("TipoPercepcion") == "050")
                 .Select(x => x.Attribute("ImporteExento").Value)
                 .ToList();
@@ -582,13 +582,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var deducc1 = doc.Elements(cfdi + "Comprobante")
                               .Elements(cfdi + "Complemento")
-                              .Elements(nommm + "Nomina")
-                              .Elements(nommm + "Deducciones")
-                              .Elements(nommm + "Deduccion")
+                              .Elements(nomina + "Nomina")
+                              .Elements(nomina + "Deducciones")
+                              .Elements(nomina + "Deduccion")
                               .Where(x => (string)x.Attribute("TipoDeduccion") == "002")
                               .Select(x => Convert.ToDouble(x.Attribute("Importe").Value))
                               .ToList();
@@ -605,13 +605,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var deducc1 = doc.Elements(cfdi + "Comprobante")
                               .Elements(cfdi + "Complemento")
-                              .Elements(nommm + "Nomina")
-                              .Elements(nommm + "Deducciones")
-                              .Elements(nommm + "Deduccion")
+                              .Elements(nomina + "Nomina")
+                              .Elements(nomina + "Deducciones")
+                              .Elements(nomina + "Deduccion")
                               .Where(x => x.Attribute("TipoDeduccion").Value == "001")
                               .Select(x => Convert.ToDouble(x.Attribute("Importe").Value))
                               .ToList();
@@ -628,13 +628,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var deducc1 = doc.Elements(cfdi + "Comprobante")
                               .Elements(cfdi + "Complemento")
-                              .Elements(nommm + "Nomina")
-                              .Elements(nommm + "Deducciones")
-                              .Elements(nommm + "Deduccion")
+                              .Elements(nomina + "Nomina")
+                              .Elements(nomina + "Deducciones")
+                              .Elements(nomina + "Deduccion")
                               .Where(x => x.Attribute("TipoDeduccion").Value == "007")
                               .Select(x => Convert.ToDouble(x.Attribute("Importe").Value))
                               .ToList();
@@ -651,13 +651,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var deducc1 = doc.Elements(cfdi + "Comprobante")
                               .Elements(cfdi + "Complemento")
-                              .Elements(nommm + "Nomina")
-                              .Elements(nommm + "Deducciones")
-                              .Elements(nommm + "Deduccion")
+                              .Elements(nomina + "Nomina")
+                              .Elements(nomina + "Deducciones")
+                              .Elements(nomina + "Deduccion")
                               .Where(x => x.Attribute("TipoDeduccion").Value == "011")
                               .Select(x => Convert.ToDouble(x.Attribute("Importe").Value))
                               .ToList();
@@ -674,13 +674,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var deducc1 = doc.Elements(cfdi + "Comprobante")
                               .Elements(cfdi + "Complemento")
-                              .Elements(nommm + "Nomina")
-                              .Elements(nommm + "Deducciones")
-                              .Elements(nommm + "Deduccion")
+                              .Elements(nomina + "Nomina")
+                              .Elements(nomina + "Deducciones")
+                              .Elements(nomina + "Deduccion")
                               .Where(x => x.Attribute("TipoDeduccion").Value == "010")
                               .Select(x => Convert.ToDouble(x.Attribute("Importe").Value))
                               .ToList();
@@ -697,13 +697,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var deducc1 = doc.Elements(cfdi + "Comprobante")
                               .Elements(cfdi + "Complemento")
-                              .Elements(nommm + "Nomina")
-                              .Elements(nommm + "Deducciones")
-                              .Elements(nommm + "Deduccion")
+                              .Elements(nomina + "Nomina")
+                              .Elements(nomina + "Deducciones")
+                              .Elements(nomina + "Deduccion")
                               .Where(x => x.Attribute("TipoDeduccion").Value == "009")
                               .Select(x => Convert.ToDouble(x.Attribute("Importe").Value))
                               .ToList();
@@ -720,13 +720,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var deducc1 = doc.Elements(cfdi + "Comprobante")
                               .Elements(cfdi + "Complemento")
-                              .Elements(nommm + "Nomina")
-                              .Elements(nommm + "Deducciones")
-                              .Elements(nommm + "Deduccion")
+                              .Elements(nomina + "Nomina")
+                              .Elements(nomina + "Deducciones")
+                              .Elements(nomina + "Deduccion")
                               .Where(x => x.Attribute("TipoDeduccion").Value == "004")
                               .Select(x => Convert.ToDouble(x.Attribute("Importe").Value))
                               .ToList();
@@ -745,13 +745,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var deducc1 = doc.Elements(cfdi + "Comprobante")
                               .Elements(cfdi + "Complemento")
-                              .Elements(nommm + "Nomina")
-                              .Elements(nommm + "OtrosPagos")
-                              .Elements(nommm + "OtroPago")
+                              .Elements(nomina + "Nomina")
+                              .Elements(nomina + "OtrosPagos")
+                              .Elements(nomina + "OtroPago")
                               .Where(x => x.Attribute("TipoOtroPago").Value == "002")
                               .Select(x => Convert.ToDouble(x.Attribute("Importe").Value))
                               .ToList();
@@ -769,13 +769,13 @@ namespace BRARODOR
             try
             {
                 XNamespace cfdi = "http://www.sat.gob.mx/cfd/3";
-                XNamespace nommm = "http://www.sat.gob.mx/nomina12";
+                XNamespace nomina = "http://www.sat.gob.mx/nomina12";
                 XDocument doc = XDocument.Load(ruta);
                 var deducc1 = doc.Elements(cfdi + "Comprobante")
                               .Elements(cfdi + "Complemento")
-                              .Elements(nommm + "Nomina")
-                              .Elements(nommm + "Deducciones")
-                              .Elements(nommm + "Deduccion")
+                              .Elements(nomina + "Nomina")
+                              .Elements(nomina + "Deducciones")
+                              .Elements(nomina + "Deduccion")
                               .Where(x => x.Attribute("TipoDeduccion").Value == "099")
                               .Select(x => Convert.ToDouble(x.Attribute("Importe").Value))
                               .ToList();

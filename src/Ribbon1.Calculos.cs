@@ -62,8 +62,8 @@ namespace BRARODOR
                                 ANUAL.Visible = XlSheetVisibility.xlSheetVisible;
                                 ANUAL.Activate();
                                 ANUAL.Range[@"C9"].Value = @"N/A";
-                                Aux20 ANUEA = new Aux20();
-                                ANUEA.RSC();
+                                Aux20 anual = new Aux20();
+                                anual.RSC();
                                 ANUAL.Range[@"B2"].Activate();
                                 ANUAL.Protect();
                             }
@@ -74,8 +74,8 @@ namespace BRARODOR
                                 ANUAL.Activate();
                                 ANUAL.Range[@"C9"].Value = string.Empty;
                                 ANUAL.Range["B1"].Value = @"ACTIVIDADES EMPRESARIALES Y PROFESIONALES";
-                                Aux20 ANUEA = new Aux20();
-                                ANUEA.RPF();
+                                Aux20 anual = new Aux20();
+                                anual.RPF();
                                 ANUAL.Range[@"B2"].Activate();
                                 ANUAL.Protect(4954);
                             }
