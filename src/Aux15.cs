@@ -6,15 +6,13 @@ namespace BRARODOR
 {
     class Aux15
     {
-        private readonly Excel.Worksheet h1;
         private readonly Excel.Worksheet h15;
 
         public static int nReg = 5000;
 
         public Aux15()
         {
-            h1 = (Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["INICIO"];
-            h15 = (Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["RPF"];
+            h15 = Globals.ThisWorkbook.Application.Sheets["RPF"];
         }
 
         public void CC()
@@ -57,7 +55,6 @@ namespace BRARODOR
         }
         public void CD()
         {
-            string año = Convert.ToString(h1.Range["C3"].Value);
             h15.Range["D5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg + ",CFDIE!$M$2:$M$" + nReg + ",\"2\",CFDIE!$F$2:$F$" + nReg + ",\"I\"),0)";
             h15.Range["D9"].FormulaLocal = "=SUMA(D5:D8)";
             h15.Range["D11"].FormulaLocal = "=D9-D10";
@@ -134,7 +131,6 @@ namespace BRARODOR
         }
         public void CF()
         {
-            string año = Convert.ToString(h1.Range["C3"].Value);
             h15.Range["F5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg + ",CFDIE!$M$2:$M$" + nReg + ",\"4\",CFDIE!$F$2:$F$" + nReg + ",\"I\"),0)";
             h15.Range["F9"].FormulaLocal = "=SUMA(F5:F8)";
             h15.Range["F11"].FormulaLocal = "=F9-F10";
@@ -173,7 +169,6 @@ namespace BRARODOR
         }
         public void CG()
         {
-            string año = Convert.ToString(h1.Range["C3"].Value);
             h15.Range["G5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg + ",CFDIE!$M$2:$M$" + nReg + ",\"5\",CFDIE!$F$2:$F$" + nReg + ",\"I\"),0)";
             h15.Range["G9"].FormulaLocal = "=SUMA(G5:G8)";
             h15.Range["G11"].FormulaLocal = "=G9-G10";
@@ -212,7 +207,6 @@ namespace BRARODOR
         }
         public void CH()
         {
-            string año = Convert.ToString(h1.Range["C3"].Value);
             h15.Range["H5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg + ",CFDIE!$M$2:$M$" + nReg + ",\"6\",CFDIE!$F$2:$F$" + nReg + ",\"I\"),0)";
             h15.Range["H9"].FormulaLocal = "=SUMA(H5:H8)";
             h15.Range["H11"].FormulaLocal = "=H9-H10";
@@ -251,7 +245,6 @@ namespace BRARODOR
         }
         public void CI()
         {
-            string año = Convert.ToString(h1.Range["C3"].Value);
             h15.Range["I5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg + ",CFDIE!$M$2:$M$" + nReg + ",\"7\",CFDIE!$F$2:$F$" + nReg + ",\"I\"),0)";
             h15.Range["I9"].FormulaLocal = "=SUMA(I5:I8)";
             h15.Range["I11"].FormulaLocal = "=I9-I10";
@@ -290,7 +283,6 @@ namespace BRARODOR
         }
         public void CJ()
         {
-            string año = Convert.ToString(h1.Range["C3"].Value);
             h15.Range["J5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg + ",CFDIE!$M$2:$M$" + nReg + ",\"8\",CFDIE!$F$2:$F$" + nReg + ",\"I\"),0)";
             h15.Range["J9"].FormulaLocal = "=SUMA(J5:J8)";
             h15.Range["J11"].FormulaLocal = "=J9-J10";
@@ -329,7 +321,6 @@ namespace BRARODOR
         }
         public void CK()
         {
-            string año = Convert.ToString(h1.Range["C3"].Value);
             h15.Range["K5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg + ",CFDIE!$M$2:$M$" + nReg + ",\"9\",CFDIE!$F$2:$F$" + nReg + ",\"I\"),0)";
             h15.Range["K9"].FormulaLocal = "=SUMA(K5:K8)";
             h15.Range["K11"].FormulaLocal = "=K9-K10";
@@ -368,7 +359,6 @@ namespace BRARODOR
         }
         public void CL()
         {
-            string año = Convert.ToString(h1.Range["C3"].Value);
             h15.Range["L5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg + ",CFDIE!$M$2:$M$" + nReg + ",\"10\",CFDIE!$F$2:$F$" + nReg + ",\"I\"),0)";
             h15.Range["L9"].FormulaLocal = "=SUMA(L5:L8)";
             h15.Range["L11"].FormulaLocal = "=L9-L10";
@@ -407,7 +397,6 @@ namespace BRARODOR
         }
         public void CM()
         {
-            string año = Convert.ToString(h1.Range["C3"].Value);
             h15.Range["M5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg + ",CFDIE!$M$2:$M$" + nReg + ",\"11\",CFDIE!$F$2:$F$" + nReg + ",\"I\"),0)";
             h15.Range["M9"].FormulaLocal = "=SUMA(M5:M8)";
             h15.Range["M11"].FormulaLocal = "=M9-M10";
@@ -446,7 +435,6 @@ namespace BRARODOR
         }
         public void CN()
         {
-            string año = Convert.ToString(h1.Range["C3"].Value);
             h15.Range["N5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg + ",CFDIE!$M$2:$M$" + nReg + ",\"12\",CFDIE!$F$2:$F$" + nReg + ",\"I\"),0)";
             h15.Range["N9"].FormulaLocal = "=SUMA(N5:N8)";
             h15.Range["N11"].FormulaLocal = "=N9-N10";

@@ -7,7 +7,6 @@ namespace BRARODOR
 {
     class Aux17
     {
-        readonly Excel.Worksheet h1 = Globals.ThisWorkbook.Application.Sheets["INICIO"];
         readonly Excel.Worksheet h17 = Globals.ThisWorkbook.Application.Sheets["RSC"];
         public static int nReg = 5000;
         public void CC()
@@ -41,7 +40,6 @@ namespace BRARODOR
 
         public void CD()
         {
-            string s = (string)Convert.ToString(h1.Range["C3"].Value);
             h17.Range["D5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + nReg.ToString() + ",CFDIE!$M$2:$M" + nReg.ToString() + ",\"2\",CFDIE!$F$2:$F" + nReg.ToString() + ",\"I\"),0)";
             h17.Range["D8"].FormulaLocal = "=D5-D6+D7";
             h17.Range["D9"].FormulaLocal = "=SUMA(C8:D8)";
@@ -70,7 +68,6 @@ namespace BRARODOR
         }
         public void CE()
         {
-            string s = (string)Convert.ToString(h1.Range["C3"].Value);
             h17.Range["E5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + nReg.ToString() + ",CFDIE!$M$2:$M" + nReg.ToString() + ",\"3\",CFDIE!$F$2:$F" + nReg.ToString() + ",\"I\"),0)";
             h17.Range["E8"].FormulaLocal = "=E5-E6+E7";
             h17.Range["E9"].FormulaLocal = "=SUMA(C8:E8)";
@@ -100,7 +97,6 @@ namespace BRARODOR
 
         public void CF()
         {
-            string s = (string)Convert.ToString(h1.Range["C3"].Value);
             h17.Range["F5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + nReg.ToString() + ",CFDIE!$M$2:$M" + nReg.ToString() + ",\"4\",CFDIE!$F$2:$F" + nReg.ToString() + ",\"I\"),0)";
             h17.Range["F8"].FormulaLocal = "=F5-F6+F7";
             h17.Range["F9"].FormulaLocal = "=SUMA(C8:F8)";
@@ -159,7 +155,6 @@ namespace BRARODOR
 
         public void CH()
         {
-            string s = (string)Convert.ToString(h1.Range["C3"].Value);
             h17.Range["H5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + nReg.ToString() + ",CFDIE!$M$2:$M" + nReg.ToString() + ",\"6\",CFDIE!$F$2:$F" + nReg.ToString() + ",\"I\"),0)";
             h17.Range["H8"].FormulaLocal = "=H5-H6+H7";
             h17.Range["H9"].FormulaLocal = "=SUMA(C8:H8)";
@@ -189,7 +184,6 @@ namespace BRARODOR
 
         public void CI()
         {
-            string s = (string)Convert.ToString(h1.Range["C3"].Value);
             h17.Range["I5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + nReg.ToString() + ",CFDIE!$M$2:$M" + nReg.ToString() + ",\"7\",CFDIE!$F$2:$F" + nReg.ToString() + ",\"I\"),0)";
             h17.Range["I8"].FormulaLocal = "=I5-I6+I7";
             h17.Range["I9"].FormulaLocal = "=SUMA(C8:I8)";
@@ -219,7 +213,6 @@ namespace BRARODOR
 
         public void CJ()
         {
-            string s = (string)Convert.ToString(h1.Range["C3"].Value);
             h17.Range["J5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + nReg.ToString() + ",CFDIE!$M$2:$M" + nReg.ToString() + ",\"8\",CFDIE!$F$2:$F" + nReg.ToString() + ",\"I\"),0)";
             h17.Range["J8"].FormulaLocal = "=J5-J6+J7";
             h17.Range["J9"].FormulaLocal = "=SUMA(C8:J8)";
@@ -249,7 +242,6 @@ namespace BRARODOR
 
         public void CK()
         {
-            string s = (string)Convert.ToString(h1.Range["C3"].Value);
             h17.Range["K5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + nReg.ToString() + ",CFDIE!$M$2:$M" + nReg.ToString() + ",\"9\",CFDIE!$F$2:$F" + nReg.ToString() + ",\"I\"),0)";
             h17.Range["K8"].FormulaLocal = "=K5-K6+K7";
             h17.Range["K9"].FormulaLocal = "=SUMA(C8:K8)";
@@ -279,7 +271,6 @@ namespace BRARODOR
 
         public void CL()
         {
-            string s = (string)Convert.ToString(h1.Range["C3"].Value);
             h17.Range["L5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + nReg.ToString() + ",CFDIE!$M$2:$M" + nReg.ToString() + ",\"10\",CFDIE!$F$2:$F" + nReg.ToString() + ",\"I\"),0)";
             h17.Range["L8"].FormulaLocal = "=L5-L6+L7";
             h17.Range["L9"].FormulaLocal = "=SUMA(C8:L8)";
@@ -309,7 +300,6 @@ namespace BRARODOR
 
         public void CM()
         {
-            string s = (string)Convert.ToString(h1.Range["C3"].Value);
             h17.Range["M5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + nReg.ToString() + ",CFDIE!$M$2:$M" + nReg.ToString() + ",\"11\",CFDIE!$F$2:$F" + nReg.ToString() + ",\"I\"),0)";
             h17.Range["M8"].FormulaLocal = "=M5-M6+M7";
             h17.Range["M9"].FormulaLocal = "=SUMA(C8:M8)";
@@ -339,7 +329,6 @@ namespace BRARODOR
 
         public void CN()
         {
-            string s = (string)Convert.ToString(h1.Range["C3"].Value);
             h17.Range["N5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O" + nReg.ToString() + ",CFDIE!$M$2:$M" + nReg.ToString() + ",\"12\",CFDIE!$F$2:$F" + nReg.ToString() + ",\"I\"),0)";
             h17.Range["N8"].FormulaLocal = "=N5-N6+N7";
             h17.Range["N9"].FormulaLocal = "=SUMA(C8:N8)";

@@ -20,7 +20,7 @@ namespace BRARODOR
             this.h20.Range["C5"].FormulaLocal = "=SUMA(RSC!C5:N5)+SUMA(RSC!C7:N7)";
             this.h20.Range["C6"].FormulaLocal = "=SUMA(RSC!C6:N6)";
             this.h20.Range["C7"].FormulaLocal = "=SUMA(RSC!C8:N8)";
-            this.h20.Range["C8"].FormulaLocal = "=" + (0).ToString();
+            this.h20.Range["C8"].FormulaLocal = "=0";
             this.h20.Range["C10"].Value = ("-");
             this.h20.Range["C11"].Value = ("-");
             this.h20.Range["C12"].Value = ("-");

@@ -16,14 +16,11 @@ namespace BRARODOR
             Excel.Worksheet sheet=Globals.ThisWorkbook.Application.Sheets["T2"];
             //Ocultar Celdas con Formulas usando protección
             Unprotect("4954");
-            Excel.Range ran = sheet.Range["F2:AC12"];
-            ran.NumberFormat = "#,###.00";
+            sheet.Range["F2:AC12"].NumberFormat = "#,###.00";
 
-            Excel.Range rango = base.get_Range("B:AC");
-            rango.ColumnWidth = 14;
+            base.get_Range("B:AC").ColumnWidth = 14;
 
-            Excel.Range rango1 = base.get_Range("A1:AC1");
-            rango1.HorizontalAlignment = XlHAlign.xlHAlignCenter;
+            base.get_Range("A1:AC1").HorizontalAlignment = XlHAlign.xlHAlignCenter;
             base.Range["A1:AC1"].Interior.Color = Excel.XlRgbColor.rgbGray;
             base.Range["A1:AC1"].Font.Color = Excel.XlRgbColor.rgbWhite;
 
@@ -83,8 +80,7 @@ namespace BRARODOR
             base.Range["B11"].Value = 1503902.47;
             base.Range["B12"].Value = 4511707.38;
 
-            Excel.Range rango1_1 = base.get_Range("B2:B12");
-            rango1_1.NumberFormat = "#,###.00";
+            base.get_Range("B2:B12").NumberFormat = "#,###.00";
 
 
             base.Range["C2"].Value = 8952.49;
@@ -99,8 +95,7 @@ namespace BRARODOR
             base.Range["C11"].Value = 4511707.37;
             base.Range["C12"].Value = 12000000.00;
 
-            Excel.Range rango2_1 = base.get_Range("C2:C12");
-            rango2_1.NumberFormat = "#,###.00";
+            base.get_Range("C2:C12").NumberFormat = "#,###.00";
 
 
             base.Range["D2"].Value = 0;
@@ -115,8 +110,7 @@ namespace BRARODOR
             base.Range["D11"].Value = 392294.17;
             base.Range["D12"].Value = 1414947.85;
 
-            Excel.Range rango3_1 = base.get_Range("D2:D12");
-            rango3_1.NumberFormat = "#,###.00";
+            base.get_Range("D2:D12").NumberFormat = "#,###.00";
 
 
             base.Range["E2"].Value = 1.92;
@@ -131,8 +125,7 @@ namespace BRARODOR
             base.Range["E11"].Value = 34.00;
             base.Range["E12"].Value = 35.00;
 
-            Excel.Range rango4_1 = base.get_Range("E2:E12");
-            rango4_1.NumberFormat = "###.00";
+            base.get_Range("E2:E12").NumberFormat = "###.00";
 
 
             base.Range["F2"].FormulaLocal = "=(B2/12)*1";

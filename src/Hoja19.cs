@@ -13,8 +13,7 @@ namespace BRARODOR {
             this.Unprotect(4954);
             
             //Asignando formatos a Celdas
-            Excel.Range r = this.get_Range("E2:G16");
-            r.NumberFormat = "#,###";
+            this.get_Range("E2:G16").NumberFormat = "#,###";
 
             //Parámetros de Encabezado Tablas
             this.Range["A1"].Value = "TIPO DE ACTIVO";

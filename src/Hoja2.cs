@@ -15,28 +15,19 @@ namespace BRARODOR
         {
             this.Unprotect("4954");
 
-            Excel.Range rang = this.get_Range("K2:L" + nReg.ToString()
-                                      + ",O2:R" + nReg.ToString()
-                                      + ",T2:X" + nReg.ToString(),
+            Excel.Range rang = this.get_Range("K2:L" + nReg
+                                      + ",O2:R" + nReg
+                                      + ",T2:X" + nReg,
                                       missing);
-            String form = "#,###.00";
-            rang.NumberFormat = form;
+            rang.NumberFormat = "#,###.00";
 
-            Excel.Range rang1 = this.get_Range("C:C", missing);
-            String form1 = "@";
-            rang1.NumberFormat = form1;
+            this.get_Range("C:C", missing).NumberFormat = "@";
 
-            Excel.Range rang2 = this.get_Range("J:J", missing);
-            String form2 = "0.0000";
-            rang2.NumberFormat = form2;
+            this.get_Range("J:J", missing).NumberFormat = "0.0000";
 
-            Excel.Range rang3 = this.get_Range("M:M", missing);
-            String form3 = "##";
-            rang3.NumberFormat = form3;
+            this.get_Range("M:M", missing).NumberFormat = "##";
 
-            Excel.Range rang4 = this.get_Range("N:N", missing);
-            String form4 = "###%";
-            rang4.NumberFormat = form4;
+            this.get_Range("N:N", missing).NumberFormat = "###%";
 
             this.Range["A1", missing].Value = "RUTA ARCHIVO";
             this.Range["B1", missing].Value = "FECHA EMISION";

@@ -12,11 +12,7 @@ namespace BRARODOR
 
             cbMonitor.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 
-            global::Microsoft.Office.Interop.Excel.Range tableRange = this.get_Range("C5:H9");
-
-            string numberFormat = "#,##0";
-            object temp = numberFormat;
-            tableRange.NumberFormat = numberFormat;
+            this.get_Range("C5:H9").NumberFormat = "#,##0";
 
             this.Range["B1"].Value = "MONITOR DE CUMPLIMIENTO FISCAL";
             this.Range["B2"].FormulaLocal = "=INICIO!B2";
@@ -39,10 +35,10 @@ namespace BRARODOR
             this.Range["G4"].Value = "MES";
             this.Range["H4"].Value = "ACUMULADO";
 
-            this.get_Range("B:B").ColumnWidth = temp = 44;
-            this.get_Range("C:H").ColumnWidth = temp = 14;
-            this.get_Range("B4:H4").HorizontalAlignment = temp = global::Microsoft.Office.Core.XlHAlign.xlHAlignCenter;
-            this.get_Range("B2:B3").HorizontalAlignment = temp = global::Microsoft.Office.Core.XlHAlign.xlHAlignLeft;
+            this.get_Range("B:B").ColumnWidth = 44;
+            this.get_Range("C:H").ColumnWidth = 14;
+            this.get_Range("B4:H4").HorizontalAlignment = global::Microsoft.Office.Core.XlHAlign.xlHAlignCenter;
+            this.get_Range("B2:B3").HorizontalAlignment = global::Microsoft.Office.Core.XlHAlign.xlHAlignLeft;
 
             this.Range["B1"].Interior.Color = global::Microsoft.Office.Interop.Excel.XlRgbColor.rgbBlack;
             this.Range["B1"].Font.Color = global::Microsoft.Office.Interop.Excel.XlRgbColor.rgbWhite;
@@ -63,7 +59,7 @@ namespace BRARODOR
             this.Range["G9"].FormulaLocal = "=C9-E9";
             this.Range["H9"].FormulaLocal = "=D9-F9";
 
-            this.get_Range("B2:B3,C5:H9").FormulaHidden = temp = true;
+            this.get_Range("B2:B3,C5:H9").FormulaHidden = true;
             this.Range["C4"].Locked = false;
             
             this.Protect(4954);

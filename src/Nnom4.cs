@@ -585,7 +585,7 @@ namespace BRARODOR
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
-                where (string)x.Attribute("TipoDeduccion").Value == "001"
+                where x.Attribute("TipoDeduccion").Value == "001"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
                 var above = importes.Sum();
                 return above;
@@ -611,7 +611,7 @@ namespace BRARODOR
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
-                where (string)x.Attribute("TipoDeduccion").Value == "007"
+                where x.Attribute("TipoDeduccion").Value == "007"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
                 var above = importes.Sum();
                 return above;
@@ -638,7 +638,7 @@ namespace BRARODOR
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
-                where (string)x.Attribute("TipoDeduccion").Value == "011"
+                where x.Attribute("TipoDeduccion").Value == "011"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
                 var above = importes.Sum();
                 return above;
@@ -665,7 +665,7 @@ namespace BRARODOR
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
-                where (string)x.Attribute("TipoDeduccion").Value == "010"
+                where x.Attribute("TipoDeduccion").Value == "010"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
                 var above = importes.Sum();
                 return above;
@@ -691,7 +691,7 @@ namespace BRARODOR
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
-                where (string)x.Attribute("TipoDeduccion").Value == "009"
+                where x.Attribute("TipoDeduccion").Value == "009"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
                 var above = importes.Sum();
                 return above;
@@ -717,7 +717,7 @@ namespace BRARODOR
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
-                where (string)x.Attribute("TipoDeduccion").Value == "004"
+                where x.Attribute("TipoDeduccion").Value == "004"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
                 var above = importes.Sum();
                 return above;
@@ -742,7 +742,7 @@ namespace BRARODOR
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "OtrosPagos").Elements(nms + "OtroPago")
-                where (string)x.Attribute("TipoOtroPago").Value == "002"
+                where x.Attribute("TipoOtroPago").Value == "002"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
                 var above = importes.FirstOrDefault();
                 return above;
@@ -769,7 +769,7 @@ namespace BRARODOR
                 .Elements(ns + "Complemento")
                 .Elements(nms + "Nomina")
                 .Elements(nms + "Deducciones").Elements(nms + "Deduccion")
-                where (string)x.Attribute("TipoDeduccion").Value == "099"
+                where x.Attribute("TipoDeduccion").Value == "099"
                 select Convert.ToDouble(x.Attribute("Importe").Value);
                 var above = importes.FirstOrDefault();
                 return above;

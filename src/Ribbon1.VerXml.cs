@@ -13,7 +13,7 @@ namespace BRARODOR
         private void button2_Click(object sender, RibbonControlEventArgs e)
         {
             Excel.Worksheet hoja = Globals.ThisWorkbook.Application.ActiveSheet;
-            string str1 = hoja.Name.ToString();
+            string str1 = hoja.Name;
             string str2 = Convert.ToString(hoja.Application.ActiveCell.Value);
 
             if (str1 == "CFDIE" || str1 == "CFDIR" || str1 == "CFDIC" || str1 == "CFDIN")
