@@ -142,6 +142,7 @@ namespace SustitutoExcel
             }
             if (!pestanas.TabPages.Cast<TabPage>().Select(p => p.Tag).SequenceEqual(visibles))
             {
+                pestanas.Focus(); // el teclado deja la cuadrícula antes de quitar su pestaña
                 pestanas.TabPages.Clear();
                 pestanas.TabPages.AddRange(visibles.Select(h => paginas[h]).ToArray());
             }
