@@ -1258,7 +1258,7 @@ namespace BRARODOR
             nsmgr.AddNamespace("cfdi", "http://www.sat.gob.mx/cfd/4");
             nsmgr.AddNamespace("nomina12", "http://www.sat.gob.mx/nomina12");
             XmlNode node = doc.DocumentElement.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Percepciones", nsmgr);
-            if (node.Attributes.GetNamedItem("TotalSueldos") == null)
+            if (node == null || node.Attributes.GetNamedItem("TotalSueldos") == null)
             {
                 string null_null="-";
                 return null_null;
@@ -1277,7 +1277,7 @@ namespace BRARODOR
             nsmgr.AddNamespace("cfdi", "http://www.sat.gob.mx/cfd/4");
             nsmgr.AddNamespace("nomina12", "http://www.sat.gob.mx/nomina12");
             XmlNode node = doc.DocumentElement.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Percepciones", nsmgr);
-            if (node.Attributes.GetNamedItem("TotalGravado") == null)
+            if (node == null || node.Attributes.GetNamedItem("TotalGravado") == null)
             {
                 string null_null="-";
                 return null_null;
@@ -1296,7 +1296,7 @@ namespace BRARODOR
             nsmgr.AddNamespace("cfdi", "http://www.sat.gob.mx/cfd/4");
             nsmgr.AddNamespace("nomina12", "http://www.sat.gob.mx/nomina12");
             XmlNode node = doc.DocumentElement.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Percepciones", nsmgr);
-            if (node.Attributes.GetNamedItem("TotalExento") == null)
+            if (node == null || node.Attributes.GetNamedItem("TotalExento") == null)
             {
                 string null_null="-";
                 return null_null;
@@ -1363,8 +1363,6 @@ namespace BRARODOR
                 XmlElement root = doc.DocumentElement;
                 XmlNodeList nodeElement = root.SelectNodes("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Deducciones/nomina12:Deduccion", nsmgr);
                 XmlNode node = doc.DocumentElement.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Deducciones/nomina12:Deduccion", nsmgr);
-                string nom = node.Attributes.GetNamedItem("TipoDeduccion").InnerText;
-                string nom2 = nodeElement.Item(0).Attributes.GetNamedItem("TipoDeduccion").InnerText;
 
                 if (doc.DocumentElement.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Deducciones", nsmgr) == null)
                 {
@@ -1372,6 +1370,8 @@ namespace BRARODOR
                 }
                 else
                 {
+                    string nom = node.Attributes.GetNamedItem("TipoDeduccion").InnerText;
+                    string nom2 = nodeElement.Item(0).Attributes.GetNamedItem("TipoDeduccion").InnerText;
                     return nom2;
 
                 }
@@ -1396,8 +1396,6 @@ namespace BRARODOR
                 XmlElement root = doc.DocumentElement;
                 XmlNodeList nodeElement = root.SelectNodes("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Deducciones/nomina12:Deduccion", nsmgr);
                 XmlNode node = doc.DocumentElement.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Deducciones/nomina12:Deduccion", nsmgr);
-                string nom = node.Attributes.GetNamedItem("TipoDeduccion").InnerText;
-                string nom2 = nodeElement.Item(0).Attributes.GetNamedItem("Importe").InnerText;
 
                 if (doc.DocumentElement.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Deducciones", nsmgr) == null)
                 {
@@ -1405,6 +1403,8 @@ namespace BRARODOR
                 }
                 else
                 {
+                    string nom = node.Attributes.GetNamedItem("TipoDeduccion").InnerText;
+                    string nom2 = nodeElement.Item(0).Attributes.GetNamedItem("Importe").InnerText;
                     return nom2;
 
                 }

@@ -1356,7 +1356,7 @@ namespace BRARODOR
             nsmgr.AddNamespace("nomina12", "http://www.sat.gob.mx/nomina12");
             XmlNode root = xmlDoc.DocumentElement;
             XmlNode node = root.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Percepciones", nsmgr);
-            if (node.Attributes.GetNamedItem("TotalSueldos") == null)
+            if (node == null || node.Attributes.GetNamedItem("TotalSueldos") == null)
             {
                 string guion = "-";
                 return guion;
@@ -1379,7 +1379,7 @@ namespace BRARODOR
             nsmgr.AddNamespace("nomina12", "http://www.sat.gob.mx/nomina12");
             XmlNode root = xmlDoc.DocumentElement;
             XmlNode node = root.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Percepciones", nsmgr);
-            if (node.Attributes.GetNamedItem("TotalGravado") == null)
+            if (node == null || node.Attributes.GetNamedItem("TotalGravado") == null)
             {
                 string guion = "-";
                 return guion;
@@ -1400,7 +1400,7 @@ namespace BRARODOR
             nsmgr.AddNamespace("nomina12", "http://www.sat.gob.mx/nomina12");
             XmlNode root = xmlDoc.DocumentElement;
             XmlNode node = root.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Percepciones", nsmgr);
-            if (node.Attributes.GetNamedItem("TotalExento") == null)
+            if (node == null || node.Attributes.GetNamedItem("TotalExento") == null)
             {
                 string guion = "-";
                 return guion;
@@ -1484,14 +1484,14 @@ namespace BRARODOR
                 XmlElement root = xmlDoc.DocumentElement;
                 XmlNodeList nodeList = root.SelectNodes("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Deducciones/nomina12:Deduccion", nsmgr);
                 XmlNode node = xmlDoc.DocumentElement.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Deducciones/nomina12:Deduccion", nsmgr);
-                string nodeval = node.Attributes.GetNamedItem("TipoDeduccion").InnerText;
-                string noo = nodeList.Item(0).Attributes.GetNamedItem("TipoDeduccion").InnerText;
                 if (xmlDoc.DocumentElement.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Deducciones", nsmgr) == null)
                 {
                     return "-";
                 }
                 else
                 {
+                    string nodeval = node.Attributes.GetNamedItem("TipoDeduccion").InnerText;
+                    string noo = nodeList.Item(0).Attributes.GetNamedItem("TipoDeduccion").InnerText;
                     return noo;
                 }
             }catch (Exception)
@@ -1516,14 +1516,14 @@ namespace BRARODOR
                 XmlNodeList nodeList = root.SelectNodes("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Deducciones/nomina12:Deduccion", nsmgr);
 
                 XmlNode node = xmlDoc.DocumentElement.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Deducciones/nomina12:Deduccion", nsmgr);
-                string nodeval = node.Attributes.GetNamedItem("TipoDeduccion").InnerText;
-                string noo = nodeList.Item(0).Attributes.GetNamedItem("Importe").InnerText;
                 if (xmlDoc.DocumentElement.SelectSingleNode("/cfdi:Comprobante/cfdi:Complemento/nomina12:Nomina/nomina12:Deducciones", nsmgr) == null)
                 {
                     return "-";
                 }
                 else
                 {
+                    string nodeval = node.Attributes.GetNamedItem("TipoDeduccion").InnerText;
+                    string noo = nodeList.Item(0).Attributes.GetNamedItem("Importe").InnerText;
                     return noo;
                 }
             }

@@ -65,7 +65,7 @@ namespace BRARODOR
                                 Aux20 anual = new Aux20();
                                 anual.RSC();
                                 ANUAL.Range[@"B2"].Activate();
-                                ANUAL.Protect();
+                                ANUAL.Protect(4954);
                             }
                             else if (INICIO.Range[@"B5"].Value == @"ACTIVIDADES EMPRESARIALES Y PROFESIONALES")
                             {
